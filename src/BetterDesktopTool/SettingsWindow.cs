@@ -907,4 +907,260 @@ namespace BetterDesktopTool
         }
     }
     #endregion multitouch settings
+
+    #region start and server
+    public partial class SettingsWindow
+    {
+        private float m_fDPIRatio = 1f;
+        private EdgeAndCorner.HotCornerConfiguration m_edgeConfig;
+        private License.LicenseDialog m_licenseDialog;
+        private GlobalApplications m_globalApplications;
+        private UserKeyboardShortcuts m_userKeyboardShorcuts;
+        private MultitouchGesture m_multitouchGesture;
+        private Timer m_makeInvisibleTimer;
+        private Timer m_checkDisableFullscreenTimer;
+        private Timer m_checkESCTimer;
+        /// <summary>
+        /// Drag tracking of timer_CheckESC: how many out-of-step ticks end a drag.
+        /// </summary>
+        private int m_iAllowedAsyncPositions = 3;
+        private int m_iAsyncPositions = 0;
+        private IntPtr m_hWndDraggedWindow = IntPtr.Zero;
+        private IntPtr m_hWndLastMouseOverWindow = IntPtr.Zero;
+        private Win32.RECT m_lastWindowPos;
+        private Win32.POINT m_lastCursorPos;
+        private bool m_bActivatedDisableManuel = false;
+        private bool m_bDeativatedDisableManuel = false;
+
+        public SettingsWindow()
+        {
+            InitializeComponent();
+            appTrayIcon.ContextMenuStrip = trayMenu;
+            using (Graphics graphics = CreateGraphics())
+            {
+                m_fDPIRatio = graphics.DpiX / 96f;
+            }
+
+            m_edgeConfig = new EdgeAndCorner.HotCornerConfiguration();
+            m_licenseDialog = new License.LicenseDialog();
+            m_globalApplications = new GlobalApplications();
+            m_userKeyboardShorcuts = new UserKeyboardShortcuts();
+            m_multitouchGesture = new MultitouchGesture();
+
+            // Each control is set from its setting, so its handler stores and pushes the value.
+            Settings settings = Properties.Settings.Default;
+            chk_ExposePrimaryScreen.Checked = settings.ExposeToPrimary;
+            chk_spacesToPrimaryScreen.Checked = settings.SpacesToAllScreen == 0;
+            chk_arrangeRegular.Checked = settings.ExposeArrangeRegular;
+            chk_showTopLevelOnly.Checked = settings.ShowTopLevelWindowsOnly;
+            chk_enableKeyWindowSelection.Checked = settings.EnableKeyboardWindowSwitching;
+            cbox_AnimationSpeed.SelectedIndex = settings.AnimtationSpeed;
+            chk_ShowClose.Checked = settings.ShowClose;
+            chk_exposeWithSpaces.Checked = settings.ExposeWithSpaces;
+            num_VirtualDesktopsHorizontal.Value = settings.VirtualDesktopsHorizontal;
+            num_VirtualDesktopsVertical.Value = settings.VirtualDesktopsVertical;
+            updateVirtualDesktopCount();
+            cb_BehaviourOnActivation.SelectedIndex = settings.WindowActivationBehaviour;
+            chk_blockShutdown.Checked = settings.BlockShutdown;
+            chk_enableVirtualDesktop.Checked = settings.EnabledVirtualDesktops;
+            updateSpacesShortcutsEnabled();
+            chk_switchborder.Checked = settings.SwitchVirtualDesktopByEdge;
+            chk_switchByClickOnly.Checked = settings.SwitchVirtualDesktopByClick;
+            chk_switchDragWindow.Checked = settings.MoveDesktopWindowsByDragging;
+            chk_showRedIndicatorArrow.Checked = settings.ShowRedIndicatorArrow;
+            chk_switchByClickOnly.Enabled = chk_switchborder.Checked;
+            chk_showRedIndicatorArrow.Enabled = chk_switchDragWindow.Checked | chk_switchborder.Checked;
+            chk_disableWhen3DFullScreen.Checked = settings.DisableOnFullScreen;
+            chk_CheckUpdates.Checked = settings.CheckForUpdates;
+            chk_autoStart.Checked = Autostart.isAutoStartEnabled();
+
+            keyInput_Expose.SelectedIndex = settings.KeyboardExposeAll;
+            keyInput_ExposeApp.SelectedIndex = settings.KeyboardExposeApp;
+            keyInput_ExposeDesktop.SelectedIndex = settings.KeyboardExposeDesktop;
+            keyInput_ExposeNonMinimized.SelectedIndex = settings.KeyboardExposeNonMinimized;
+            keyInput_ExposeMinimized.SelectedIndex = settings.KeyboardExposeMinimized;
+            keyInput_Spaces.SelectedIndex = settings.KeyboardSpaces;
+            keyInput_SpacesSelect.SelectedIndex = settings.KeyboardSpacesSwitch;
+            keyInput_TransportWindow.SelectedIndex = settings.KeyTransportWindow;
+            keyInput_SpacesSelectParticular.SelectedIndex = settings.KeyboardSwitchDesktopParticular;
+            keyInput_TransportWindowParticular.SelectedIndex = settings.KeyboardTransportWindowParticular;
+            keyInput_SendWindowParticular.SelectedIndex = settings.KeyboardSendWindowParticular;
+            mouseInput_Expose.SelectedIndex = settings.MouseExpose;
+            mouseInput_ExposeApp.SelectedIndex = settings.MouseExposeApp;
+            mouseInput_ExposeDesktop.SelectedIndex = settings.MouseExposeDesktop;
+            mouseInput_ExposeNonMinimized.SelectedIndex = settings.MouseExposeNonMinimized;
+            mouseInput_ExposeMinimized.SelectedIndex = settings.MouseExposeMinimized;
+            mouseInput_Spaces.SelectedIndex = settings.MouseSpaces;
+            edgeInput_Expose.SelectedIndex = settings.EdgeExpose;
+            edgeInput_ExposeApp.SelectedIndex = settings.EdgeExposeApp;
+            edgeInput_ExposeDesktop.SelectedIndex = settings.EdgeExposeDesktop;
+            edgeInput_ExposeNonMinimized.SelectedIndex = settings.EdgeExposeNonMinimized;
+            edgeInput_ExposeMinimized.SelectedIndex = settings.EdgeExposeMinimized;
+            edgeInput_Spaces.SelectedIndex = settings.EdgeSpaces;
+            gestureInput_Expose.SelectedIndex = settings.GestureExpose;
+            gestureInput_ExposeApp.SelectedIndex = settings.GestureExposeApp;
+            gestureInput_ExposeDesktop.SelectedIndex = settings.GestureExposeDesktop;
+            gestureInput_ExposeNonMinimized.SelectedIndex = settings.GestureExposeNonMinimized;
+            gestureInput_ExposeMinimized.SelectedIndex = settings.GestureExposeMinimized;
+            gestureInput_Spaces.SelectedIndex = settings.GestureExposeSpaces;
+            gestureInput_SpacesSelect.SelectedIndex = settings.GestureExposeSpacesSwitch;
+            gestureInput_TransportWindow.SelectedIndex = settings.GestureTransportWindow;
+            chk_gesturesEnabled.Checked = settings.EnableMultitouchGestures;
+            updateMultitouchGesturesEnabled();
+
+            VirtualKeys.Instance.Enabled = true;
+            VirtualKeys.Instance.SupressKeyAndMouse = true;
+            // Without a licence virtual desktops are off from the start, even while the window
+            // stays hidden.
+            updateLicenseFunctions();
+
+            DesktopInterface.listener = this;
+            DesktopInterface.start();
+
+            m_checkDisableFullscreenTimer = new Timer(components);
+            m_checkDisableFullscreenTimer.Interval = 1000;
+            m_checkDisableFullscreenTimer.Tick += new EventHandler(timer_CheckDisableFullscreen);
+            m_checkDisableFullscreenTimer.Start();
+            m_checkESCTimer = new Timer(components);
+            m_checkESCTimer.Interval = 50;
+            m_checkESCTimer.Tick += new EventHandler(timer_CheckESC);
+            m_checkESCTimer.Start();
+            if (!settings.FirstStart)
+            {
+                m_makeInvisibleTimer = new Timer(components);
+                m_makeInvisibleTimer.Interval = 10;
+                m_makeInvisibleTimer.Tick += new EventHandler(timer_makeInvisible);
+                m_makeInvisibleTimer.Start();
+            }
+        }
+
+        /// <summary>
+        /// Pushes every stored setting to a server that has just been found or relaunched.
+        /// </summary>
+        public void onServerLoaded()
+        {
+            DesktopInterface.expose_setWindowScreens(chk_ExposePrimaryScreen.Checked ? 1 : 0);
+            DesktopInterface.expose_setSpacesScreens(Properties.Settings.Default.SpacesToAllScreen);
+            DesktopInterface.expose_setArrangeRegular(chk_arrangeRegular.Checked);
+            DesktopInterface.expose_setShowTopLevelWindowsOnly(chk_showTopLevelOnly.Checked);
+            DesktopInterface.expose_setEnableKeyboardSelection(chk_enableKeyWindowSelection.Checked);
+            DesktopInterface.expose_setAnimationSpeedFactor(cbox_AnimationSpeed.SelectedIndex);
+            DesktopInterface.desktopexpose_setAnimationSpeedFactor(cbox_AnimationSpeed.SelectedIndex);
+            DesktopInterface.expose_setShowPrivateUsage(License.LicenseManager.LicenseType == License.LicenseManager.LicenseTypeEnum.NoLicense);
+            updateVirtualDesktopCount();
+            DesktopInterface.virtualdesktop_setActivationBehaviour(cb_BehaviourOnActivation.SelectedIndex);
+            DesktopInterface.virtualdesktop_setBlockShutdown(chk_blockShutdown.Checked);
+            DesktopInterface.virtualdesktop_setEnabled(chk_enableVirtualDesktop.Checked);
+        }
+
+        /// <summary>
+        /// The grid from the two numbers goes to the drawing and to the server.
+        /// </summary>
+        private void updateVirtualDesktopCount()
+        {
+            virtualDesktopConfig1.VirtualDesktopHorizontal = (int)num_VirtualDesktopsHorizontal.Value;
+            virtualDesktopConfig1.VirtualDesktopVertical = (int)num_VirtualDesktopsVertical.Value;
+            DesktopInterface.virtualdesktop_setVirtualDesktops((int)num_VirtualDesktopsHorizontal.Value, (int)num_VirtualDesktopsVertical.Value);
+        }
+
+        /// <summary>
+        /// Virtual-desktop actions need a licence and virtual desktops switched on.
+        /// </summary>
+        private bool mayExecuteSpacesExposeAction()
+        {
+            return License.LicenseManager.LicenseType != License.LicenseManager.LicenseTypeEnum.NoLicense
+                && License.LicenseManager.LicenseType != License.LicenseManager.LicenseTypeEnum.StandardCommercial
+                && chk_enableVirtualDesktop.Checked;
+        }
+
+        private void input_Expose(bool bAlt, bool bCtrl, bool bShift, bool bWindows, int iKey)
+        {
+            DesktopInterface.expose_toggleAllWindows();
+        }
+
+        private void input_ExposeApp(bool bAlt, bool bCtrl, bool bShift, bool bWindows, int iKey)
+        {
+            DesktopInterface.expose_toggleAppWindows();
+        }
+
+        private void input_ExposeDesktop(bool bAlt, bool bCtrl, bool bShift, bool bWindows, int iKey)
+        {
+            DesktopInterface.desktopexpose_toggle();
+        }
+
+        private void input_ExposeNonMinimized(bool bAlt, bool bCtrl, bool bShift, bool bWindows, int iKey)
+        {
+            DesktopInterface.expose_toggleNonMinimizedWindow();
+        }
+
+        private void input_ExposeMinimized(bool bAlt, bool bCtrl, bool bShift, bool bWindows, int iKey)
+        {
+            DesktopInterface.expose_toggleMinimizedWindow();
+        }
+
+        private void input_Spaces(bool bAlt, bool bCtrl, bool bShift, bool bWindows, int iKey)
+        {
+            if (mayExecuteSpacesExposeAction())
+            {
+                DesktopInterface.expose_toggleSpaces();
+            }
+        }
+
+        public VirtualKeys.EdgeAction onEdgePrepare(bool bLeftMouseButtonPressed, bool bAltModifier, bool bCtrlModifier, bool bShiftModifier, VirtualKeys.Edge edge)
+        {
+            return VirtualKeys.EdgeAction.None;
+        }
+
+        public void onEdgeRaised(bool bLeftMouseButtonPressed, bool bAltModifier, bool bCtrlModifier, bool bShiftModifier, VirtualKeys.Edge edge)
+        {
+        }
+
+        private void Settings_Load(object sender, EventArgs e)
+        {
+            updateHeight();
+        }
+
+        /// <summary>
+        /// A user close only hides the window, which lives on in the tray; an exit closes it.
+        /// </summary>
+        private void Settings_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                Visible = false;
+            }
+        }
+
+        private void appTrayIcon_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            Visible = true;
+            WindowState = FormWindowState.Normal;
+            Activate();
+        }
+
+        private void settingsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            appTrayIcon_MouseDoubleClick(sender, null);
+        }
+
+        private void mouseInput_Expose_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            Properties.Settings.Default.MouseExpose = mouseInput_Expose.SelectedIndex;
+            Properties.Settings.Default.Save();
+        }
+
+        private void mouseInput_ExposeNonMinimized_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            Properties.Settings.Default.MouseExposeNonMinimized = mouseInput_ExposeNonMinimized.SelectedIndex;
+            Properties.Settings.Default.Save();
+        }
+
+        private void mouseInput_ExposeMinimized_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            Properties.Settings.Default.MouseExposeMinimized = mouseInput_ExposeMinimized.SelectedIndex;
+            Properties.Settings.Default.Save();
+        }
+    }
+    #endregion start and server
 }

@@ -57,5 +57,14 @@ namespace TaskScheduler
         IAction Create([In] _TASK_ACTION_TYPE Type);
     }
     #endregion
+
+    #region IAction
+
+    /// <summary>Provides the common properties inherited by all action objects.</summary>
+    [ComImport, Guid("BAE54997-48B1-4CBE-9965-D6BE263EBEA4"), TypeIdentifier]
+    public interface IAction
+    {
+    }
+    #endregion
     #endregion
 }

@@ -26,3 +26,47 @@ namespace BetterDesktopTool.Shortcuts
         void onEdgeRaised(bool bLeftMouseButtonPressed, bool bAltModifier, bool bCtrlModifier, bool bShiftModifier, VirtualKeys.Edge edge);
     }
 }
+
+namespace BetterDesktopTool.Shortcuts
+{
+    /// <summary>
+    /// The shortcut engine: watches keyboard, mouse, screen corners and edges and touch gestures,
+    /// and tells the registered selectors.
+    /// </summary>
+    public partial class VirtualKeys
+    {
+        public enum Edge
+        {
+            Left,
+            Top,
+            Right,
+            Bottom
+        }
+
+        public enum EdgeAction
+        {
+            None,
+            Switch
+        }
+
+        private static VirtualKeys m_instance = new VirtualKeys();
+
+        public static VirtualKeys Instance
+        {
+            get
+            {
+                return m_instance;
+            }
+        }
+
+        public bool Enabled { get; set; }
+        public bool SupressKeyAndMouse { get; set; }
+        public uint CornerDelay { get; set; }
+        public bool DisableCornersOnMetro { get; set; }
+        public bool MultitouchEnabled { get; set; }
+
+        public void AssignCounterGesture(ITouchGesture gesture)
+        {
+        }
+    }
+}

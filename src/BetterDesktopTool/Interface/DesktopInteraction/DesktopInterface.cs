@@ -195,6 +195,18 @@ namespace BetterDesktopTool.Interface.DesktopInteraction
          }
 
         /// <summary>
+        /// Connects to the server, launching it when needed, and starts the keep-alive check.
+        /// </summary>
+        public static void start()
+        {
+            connectInteractionServer();
+            m_checkAliveTimer = new System.Windows.Forms.Timer();
+            m_checkAliveTimer.Interval = 5000;
+            m_checkAliveTimer.Tick += new EventHandler(timerKeepAlive_Tick);
+            m_checkAliveTimer.Start();
+        }
+
+        /// <summary>
         /// Send signal to shutdown to interaction server
         /// </summary>
         public static void shutdownServer()

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace BetterDesktopTool.License
+{
+    public class LicenseDialog : Form
+    {
+    }
+}

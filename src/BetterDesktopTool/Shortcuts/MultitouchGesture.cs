@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace BetterDesktopTool.Shortcuts
+{
+    public class MultitouchGesture : Form
+    {
+    }
+}

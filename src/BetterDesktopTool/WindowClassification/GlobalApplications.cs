@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace BetterDesktopTool.WindowClassification
+{
+    public class GlobalApplications : Form
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace BetterDesktopTool.WindowClassification
+{
+    public class WindowClassifierList
+    {
+        public const string WindowIgnoreClassifierPath = "Software\\BetterDesktopTool\\IgnoredWindows";
+    }
+}
