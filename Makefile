@@ -4,6 +4,7 @@ APP_OUT  = src/BetterDesktopTool/bin/Debug
 TEST_OUT = tests/BetterDesktopTool.Tests/bin/Debug
 XUNIT    = $(HOME)/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe
 export MONO_IOMAP = all
+SHELL    = /bin/bash
 
 .PHONY: build test run
 
@@ -14,7 +15,9 @@ build:
 test: build
 	dotnet build tests/BetterDesktopTool.Tests/BetterDesktopTool.Tests.csproj -nologo -v q
 	$(MAKE) -C stubs/win32 OUT=$(CURDIR)/$(TEST_OUT)
-	HOME=$$(mktemp -d) xvfb-run -a -s "-screen 0 1280x1024x24" mono $(XUNIT) $(TEST_OUT)/BetterDesktopTool.Tests.dll -parallel none
+	set -o pipefail; HOME=$$(mktemp -d) xvfb-run -a -s "-screen 0 1280x1024x24" \
+	    mono $(XUNIT) $(TEST_OUT)/BetterDesktopTool.Tests.dll -parallel none -noshadow | tee $(TEST_OUT)/xunit.log; \
+	rc=$$?; python3 -c 'import re,sys; t,e,f,s=map(int,re.findall(r"Total: (\d+), Errors: (\d+), Failed: (\d+), Skipped: (\d+)",open(sys.argv[1]).read())[-1]); print("%d passed, %d failed, %d skipped" % (t-e-f-s, e+f, s))' $(TEST_OUT)/xunit.log; exit $$rc
 
 run: build
 	./stubs/run.sh $(APP_OUT)

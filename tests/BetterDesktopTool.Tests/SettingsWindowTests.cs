@@ -1,0 +1,95 @@
+using System;
+using System.Diagnostics;
+using System.Windows.Forms;
+using BetterDesktopTool.Interface.DesktopInteraction;
+using BetterDesktopTool.Properties;
+using BetterDesktopTool.Shortcuts;
+using Xunit;
+
+namespace BetterDesktopTool.Tests
+{
+    public class SettingsWindowTests : IDisposable
+    {
+        private readonly SettingsWindow m_window;
+
+        public SettingsWindowTests()
+        {
+            Settings.Default.Reset();
+            Settings.Default.AnimtationSpeed = 4;
+            Settings.Default.ShowTopLevelWindowsOnly = true;
+            Settings.Default.EnabledVirtualDesktops = true;
+            m_window = new SettingsWindow();
+        }
+
+        public void Dispose()
+        {
+            m_window.Dispose();
+        }
+
+        [Fact]
+        public void StartConnectsAndPushesTheStoredSettings()
+        {
+            Assert.Equal(4, DesktopInterface.expose_getAnimationSpeedFactor());
+            Assert.True(DesktopInterface.expose_getShowTopLevelWindowsOnly());
+        }
+
+        [Fact]
+        public void KeepAliveRelaunchesADeadServerAndPushesAgain()
+        {
+            foreach (Process process in Process.GetProcessesByName("BetterDesktopToolServer.exe"))
+                process.Kill();
+            foreach (Process process in Process.GetProcessesByName("BetterDesktopToolServer"))
+                process.Kill();
+            System.Threading.Thread.Sleep(300);
+            Reflect.CallStatic(typeof(DesktopInterface), "keepAlive");
+            Assert.Equal(4, DesktopInterface.expose_getAnimationSpeedFactor());
+        }
+
+        [Fact]
+        public void OptionIsStoredAndPushed()
+        {
+            CheckBox arrange = Reflect.Get<CheckBox>(m_window, "chk_showTopLevelOnly");
+            arrange.Checked = false;
+            Assert.False(Settings.Default.ShowTopLevelWindowsOnly);
+            Assert.False(DesktopInterface.expose_getShowTopLevelWindowsOnly());
+        }
+
+        [Fact]
+        public void TrayShowAllWindowsTogglesTheOverview()
+        {
+            DesktopInterface.leaveAll(true);
+            Reflect.Get<ToolStripMenuItem>(m_window, "exposeToolStripMenuItem").PerformClick();
+            Assert.True(DesktopInterface.isActive());
+            Reflect.Get<ToolStripMenuItem>(m_window, "exposeToolStripMenuItem").PerformClick();
+            Assert.False(DesktopInterface.isActive());
+        }
+
+        [Fact]
+        public void TrayPauseDisablesShortcutsUntilResumed()
+        {
+            ToolStripMenuItem pause = Reflect.Get<ToolStripMenuItem>(m_window, "disableAllShortcutsToolStripMenuItem");
+            pause.PerformClick();
+            Assert.False(VirtualKeys.Instance.Enabled);
+            pause.PerformClick();
+            Assert.True(VirtualKeys.Instance.Enabled);
+        }
+
+        [Fact]
+        public void WithoutLicenceVirtualDesktopsStayOff()
+        {
+            Assert.False(Reflect.Get<CheckBox>(m_window, "chk_enableVirtualDesktop").Checked);
+            Assert.False(Settings.Default.EnabledVirtualDesktops);
+            Assert.False(DesktopInterface.virtualdesktop_getEnabled());
+        }
+
+        [Fact]
+        public void GridFollowsTheTwoNumbers()
+        {
+            Reflect.Get<NumericUpDown>(m_window, "num_VirtualDesktopsHorizontal").Value = 3;
+            Reflect.Get<NumericUpDown>(m_window, "num_VirtualDesktopsVertical").Value = 2;
+            Assert.Equal(3, DesktopInterface.virtualdesktop_getHorizontalCount());
+            Assert.Equal(2, DesktopInterface.virtualdesktop_getVerticalCount());
+            Assert.Equal(3, Reflect.Get<VirtualDesktopConfig>(m_window, "virtualDesktopConfig1").VirtualDesktopHorizontal);
+        }
+    }
+}
