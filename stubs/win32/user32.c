@@ -220,6 +220,9 @@ static const struct { unsigned char vk; KeySym ks; } g_keys[] = {
     { 0xA5, XK_ISO_Level3_Shift }, { 0xBA, XK_semicolon }, { 0xBB, XK_equal }, { 0xBC, XK_comma },
     { 0xBD, XK_minus }, { 0xBE, XK_period }, { 0xBF, XK_slash }, { 0xC0, XK_grave }, { 0xDB, XK_bracketleft },
     { 0xDC, XK_backslash }, { 0xDD, XK_bracketright }, { 0xDE, XK_apostrophe }, { 0xE2, XK_less },
+    { 0x0C, XK_KP_Begin }, { 0x21, XK_KP_Prior }, { 0x22, XK_KP_Next }, { 0x23, XK_KP_End }, /* keypad, NumLock off */
+    { 0x24, XK_KP_Home }, { 0x25, XK_KP_Left }, { 0x26, XK_KP_Up }, { 0x27, XK_KP_Right }, { 0x28, XK_KP_Down },
+    { 0x2D, XK_KP_Insert }, { 0x2E, XK_KP_Delete },
 };
 
 static unsigned vkOf(KeySym ks)
@@ -379,25 +382,60 @@ int GetClassName(intptr_t hWnd, char *lpClassName, int nMaxCount)
 }
 
 /* Low-level hooks: one thread records every key, button and motion event of the X server
-   (xdotool's XTEST events included) and calls the hook procedures with them. A procedure's
-   answer cannot hold an X event back, so it is ignored. */
+   (xdotool's XTEST events included) and queues it; a dispatching thread calls the hook
+   procedures with it and ends after a second without events, so that, like Windows' own
+   threads, it never keeps the program (Mono) from exiting. A procedure's answer cannot hold an
+   X event back, so it is ignored. */
 #define MAX_HOOKS 16
+#define QUEUE 256
+typedef struct { int idHook; intptr_t wParam; KBDLLHOOKSTRUCT k; MSLLHOOKSTRUCT m; } HookEvent;
 static struct { int idHook; HOOKPROC proc; } g_hooks[MAX_HOOKS];
+static HookEvent g_queue[QUEUE];
+static unsigned g_head, g_tail;
+static int g_dispatching;
 static pthread_mutex_t g_hookLock = PTHREAD_MUTEX_INITIALIZER;
+static pthread_cond_t g_queued = PTHREAD_COND_INITIALIZER;
 static Display *g_recordCtrl; /* the recording thread's second connection, for keysyms */
 static XRecordContext g_record;
 
-static void callHooks(int idHook, intptr_t wParam, void *info)
+static void *dispatch(void *unused)
 {
+    struct timespec idle;
     HOOKPROC procs[MAX_HOOKS];
-    int n = 0;
     pthread_mutex_lock(&g_hookLock);
-    for (int i = 0; i < MAX_HOOKS; i++)
-        if (g_hooks[i].proc && g_hooks[i].idHook == idHook)
-            procs[n++] = g_hooks[i].proc;
+    for (;;)
+    {
+        clock_gettime(CLOCK_REALTIME, &idle);
+        idle.tv_sec++;
+        while (g_head == g_tail)
+            if (pthread_cond_timedwait(&g_queued, &g_hookLock, &idle))
+            {
+                g_dispatching = 0;
+                pthread_mutex_unlock(&g_hookLock);
+                return NULL;
+            }
+        HookEvent e = g_queue[g_head++ % QUEUE];
+        int n = 0;
+        for (int i = 0; i < MAX_HOOKS; i++)
+            if (g_hooks[i].proc && g_hooks[i].idHook == e.idHook)
+                procs[n++] = g_hooks[i].proc;
+        pthread_mutex_unlock(&g_hookLock);
+        for (int i = 0; i < n; i++)
+            procs[i](0, e.wParam, e.idHook == 13 ? (intptr_t)&e.k : (intptr_t)&e.m); /* HC_ACTION */
+        pthread_mutex_lock(&g_hookLock);
+    }
+}
+
+static void queue(HookEvent *e)
+{
+    pthread_t t;
+    pthread_mutex_lock(&g_hookLock);
+    if (g_tail - g_head < QUEUE)
+        g_queue[g_tail++ % QUEUE] = *e;
+    pthread_cond_signal(&g_queued);
+    if (!g_dispatching)
+        g_dispatching = !pthread_create(&t, NULL, dispatch, NULL) && !pthread_detach(t);
     pthread_mutex_unlock(&g_hookLock);
-    for (int i = 0; i < n; i++)
-        procs[i](0, wParam, (intptr_t)info); /* HC_ACTION */
 }
 
 static void onRecord(XPointer unused, XRecordInterceptData *r)
@@ -409,28 +447,28 @@ static void onRecord(XPointer unused, XRecordInterceptData *r)
         uint32_t time = e->u.keyButtonPointer.time;
         if (type == KeyPress || type == KeyRelease)
         {
-            KBDLLHOOKSTRUCT k = { vkOfKeycode(g_recordCtrl, e->u.u.detail), e->u.u.detail - 8, 0, time, 0 };
-            int alt = (e->u.keyButtonPointer.state & Mod1Mask) || (down && (k.vkCode == 0xA4 || k.vkCode == 0xA5));
-            k.flags = (alt ? 0x20 : 0) | (down ? 0 : 0x80); /* LLKHF_ALTDOWN, LLKHF_UP */
-            callHooks(13, (down ? 0x0100 : 0x0101) + (alt ? 4 : 0), &k); /* WM_(SYS)KEYDOWN / WM_(SYS)KEYUP */
+            HookEvent h = { 13, 0, { vkOfKeycode(g_recordCtrl, e->u.u.detail), e->u.u.detail - 8, 0, time, 0 } };
+            int alt = (e->u.keyButtonPointer.state & Mod1Mask) || (down && (h.k.vkCode == 0xA4 || h.k.vkCode == 0xA5));
+            h.k.flags = (alt ? 0x20 : 0) | (down ? 0 : 0x80); /* LLKHF_ALTDOWN, LLKHF_UP */
+            h.wParam = (down ? 0x0100 : 0x0101) + (alt ? 4 : 0); /* WM_(SYS)KEYDOWN / WM_(SYS)KEYUP */
+            queue(&h);
         }
         else
         {
-            MSLLHOOKSTRUCT m = { { e->u.keyButtonPointer.rootX, e->u.keyButtonPointer.rootY }, 0, 0, time, 0 };
-            intptr_t msg = 0;
+            HookEvent h = { 14, 0, { 0 }, { { e->u.keyButtonPointer.rootX, e->u.keyButtonPointer.rootY }, 0, 0, time, 0 } };
             if (type == MotionNotify)
-                msg = 0x0200;
+                h.wParam = 0x0200;
             else if (button <= 3) /* left, middle, right */
-                msg = (button == 1 ? 0x0201 : button == 3 ? 0x0204 : 0x0207) + !down;
+                h.wParam = (button == 1 ? 0x0201 : button == 3 ? 0x0204 : 0x0207) + !down;
             else if (button <= 5 && down) /* a wheel step */
-                msg = 0x020A, m.mouseData = (uint32_t)(button == 4 ? 120 : -120) << 16;
+                h.wParam = 0x020A, h.m.mouseData = (uint32_t)(button == 4 ? 120 : -120) << 16;
             else if (button == 8 || button == 9)
             {
-                msg = down ? 0x020B : 0x020C, m.mouseData = (button - 7) << 16;
+                h.wParam = down ? 0x020B : 0x020C, h.m.mouseData = (button - 7) << 16;
                 g_xButtons = down ? g_xButtons | (button - 7) : g_xButtons & ~(button - 7);
             }
-            if (msg)
-                callHooks(14, msg, &m);
+            if (h.wParam)
+                queue(&h);
         }
     }
     XRecordFreeData(r);
