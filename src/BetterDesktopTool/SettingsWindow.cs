@@ -963,7 +963,7 @@ namespace BetterDesktopTool
             cb_BehaviourOnActivation.SelectedIndex = settings.WindowActivationBehaviour;
             chk_blockShutdown.Checked = settings.BlockShutdown;
             chk_enableVirtualDesktop.Checked = settings.EnabledVirtualDesktops;
-            updateSpacesShortcutsEnabled();
+            chk_enableVirtualDesktop_CheckedChanged(chk_enableVirtualDesktop, EventArgs.Empty);
             chk_switchborder.Checked = settings.SwitchVirtualDesktopByEdge;
             chk_switchByClickOnly.Checked = settings.SwitchVirtualDesktopByClick;
             chk_switchDragWindow.Checked = settings.MoveDesktopWindowsByDragging;
