@@ -280,7 +280,8 @@ namespace TaskScheduler
 
         /// <summary>
         /// In a ComImport interface members are called by vtable slot in declaration order, so
-        /// nothing may be inserted before this method or reordered. Runtime/InternalCall means the
+        /// the real interface's earlier slots stand before this method, and nothing may be inserted
+        /// or reordered. Runtime/InternalCall means the
         /// interop layer supplies the body. TypeIdentifier makes this type equivalent to other
         /// declarations with the same GUID. The action type chooses which kind of action comes
         /// back.
