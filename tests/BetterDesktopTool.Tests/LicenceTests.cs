@@ -56,6 +56,11 @@ namespace BetterDesktopTool.Tests
             return (T)obj.GetType().GetField(strName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(obj);
         }
 
+        private static void click(object obj, string strHandler)
+        {
+            obj.GetType().GetMethod(strHandler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(obj, new object[] { null, EventArgs.Empty });
+        }
+
         [Fact]
         public void LicenceDialogSendsKeyAndRefusalLeavesNoLicenceAndDesktopsOff()
         {
@@ -64,7 +69,7 @@ namespace BetterDesktopTool.Tests
             Settings.Default.EnabledVirtualDesktops = true;
             using (SettingsWindow window = new SettingsWindow())
             {
-                field<Button>(window, "btn_License").PerformClick();
+                click(window, "btn_License_Click");
                 LicenseDialog dialog = field<LicenseDialog>(window, "m_licenseDialog");
                 Assert.True(dialog.Visible);
                 field<TextBox>(dialog, "txt_licenseKey").Text = "ABCD-1234";
@@ -128,8 +133,7 @@ namespace BetterDesktopTool.Tests
             using (LicenseDialog dialog = new LicenseDialog())
             {
                 field<TextBox>(dialog, "txt_licenseKey").Text = "ABCD-1234";
-                MethodInfo click = typeof(LicenseDialog).GetMethod("btn_activate_Click", BindingFlags.NonPublic | BindingFlags.Instance);
-                click.Invoke(dialog, new object[] { null, EventArgs.Empty });
+                click(dialog, "btn_activate_Click");
                 Assert.Contains("could not be reached", field<Label>(dialog, "lbl_result").Text);
                 Assert.Equal(LicenseManager.LicenseTypeEnum.NoLicense, LicenseManager.LicenseType);
             }
