@@ -15,4 +15,4 @@ python3 "$(dirname "$0")/updateserver/server.py" "${NEWEST_VERSION:-$VERSION}" &
 UPDATESERVER=$!
 export MONO_IOMAP=all
 mono "$OUT/BetterDesktopTool.exe"
-kill $UPDATESERVER
+kill $UPDATESERVER 2>/dev/null
