@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -104,8 +105,8 @@ namespace BetterDesktopTool.Tests
             timer.Interval = 100;
             timer.Tick += (sender, e) =>
             {
-                Form offer = Form.ActiveForm ?? Application.OpenForms[Application.OpenForms.Count - 1];
-                if (offer.Modal)
+                Form offer = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                if (offer != null)
                 {
                     strOffer = offer.Text;
                     offer.DialogResult = DialogResult.No;
