@@ -63,10 +63,5 @@ namespace BetterDesktopTool.Shortcuts
         public bool SupressKeyAndMouse { get; set; }
         public uint CornerDelay { get; set; }
         public bool DisableCornersOnMetro { get; set; }
-        public bool MultitouchEnabled { get; set; }
-
-        public void AssignCounterGesture(ITouchGesture gesture)
-        {
-        }
     }
 }
