@@ -10,10 +10,12 @@ export MONO_IOMAP = all
 build:
 	dotnet build src/BetterDesktopTool/BetterDesktopTool.csproj -nologo -v q
 	$(MAKE) -C stubs/win32 OUT=$(CURDIR)/$(APP_OUT)
+	dotnet build stubs/TouchDevice/TouchDevice.csproj -nologo -v q -o $(APP_OUT)
 
 test: build
 	dotnet build tests/BetterDesktopTool.Tests/BetterDesktopTool.Tests.csproj -nologo -v q
 	$(MAKE) -C stubs/win32 OUT=$(CURDIR)/$(TEST_OUT)
+	dotnet build stubs/TouchDevice/TouchDevice.csproj -nologo -v q -o $(TEST_OUT)
 	HOME=$$(mktemp -d) xvfb-run -a -s "-screen 0 1280x1024x24" mono $(XUNIT) $(TEST_OUT)/BetterDesktopTool.Tests.dll -parallel none
 
 run: build
