@@ -669,5 +669,17 @@ namespace BetterDesktopTool.Properties {
                 this["GestureTransportWindow"] = value;
             }
         }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string UserKeyboardShortcuts {
+            get {
+                return ((string)(this["UserKeyboardShortcuts"]));
+            }
+            set {
+                this["UserKeyboardShortcuts"] = value;
+            }
+        }
     }
 }
