@@ -917,6 +917,7 @@ namespace BetterDesktopTool
         private GlobalApplications m_globalApplications;
         private UserKeyboardShortcuts m_userKeyboardShorcuts;
         private MultitouchGesture m_multitouchGesture;
+        private EdgeAndCorner.EdgeIndicatorArrow m_edgeIndicatorArrow;
         private Timer m_makeInvisibleTimer;
         private Timer m_checkDisableFullscreenTimer;
         private Timer m_checkESCTimer;
@@ -946,6 +947,7 @@ namespace BetterDesktopTool
             m_globalApplications = new GlobalApplications();
             m_userKeyboardShorcuts = new UserKeyboardShortcuts();
             m_multitouchGesture = new MultitouchGesture();
+            m_edgeIndicatorArrow = new EdgeAndCorner.EdgeIndicatorArrow();
 
             // Each control is set from its setting, so its handler stores and pushes the value.
             Settings settings = Properties.Settings.Default;
@@ -1008,6 +1010,7 @@ namespace BetterDesktopTool
             chk_gesturesEnabled.Checked = settings.EnableMultitouchGestures;
             updateMultitouchGesturesEnabled();
 
+            VirtualKeys.Instance.RegisterEdge(this);
             VirtualKeys.Instance.Enabled = true;
             VirtualKeys.Instance.SupressKeyAndMouse = true;
             // Without a licence virtual desktops are off from the start, even while the window
@@ -1106,13 +1109,65 @@ namespace BetterDesktopTool
             }
         }
 
+        /// <summary>
+        /// A switch is prepared at an edge with a desktop of the grid beyond it: with the left
+        /// button held only for a dragged window (chk_switchDragWindow), else with
+        /// chk_switchborder, on a click there with chk_switchByClickOnly. The red arrow shows
+        /// while one is prepared; Edge.None (the pointer left the edge) hides it.
+        /// </summary>
         public VirtualKeys.EdgeAction onEdgePrepare(bool bLeftMouseButtonPressed, bool bAltModifier, bool bCtrlModifier, bool bShiftModifier, VirtualKeys.Edge edge)
         {
-            return VirtualKeys.EdgeAction.None;
+            VirtualKeys.EdgeAction action = VirtualKeys.EdgeAction.None;
+            bool bWanted = bLeftMouseButtonPressed ? chk_switchDragWindow.Checked && m_hWndDraggedWindow != IntPtr.Zero : chk_switchborder.Checked;
+            if (edge != VirtualKeys.Edge.None && bWanted && mayExecuteSpacesExposeAction())
+            {
+                Point offset = getEdgeOffset(edge);
+                int iHorizontalIndex = DesktopInterface.virtualdesktop_getHorizontalIndex() + offset.X;
+                int iVerticalIndex = DesktopInterface.virtualdesktop_getVerticalIndex() + offset.Y;
+                if (iHorizontalIndex >= 0 && iHorizontalIndex < DesktopInterface.virtualdesktop_getHorizontalCount()
+                    && iVerticalIndex >= 0 && iVerticalIndex < DesktopInterface.virtualdesktop_getVerticalCount())
+                {
+                    action = !bLeftMouseButtonPressed && chk_switchByClickOnly.Checked ? VirtualKeys.EdgeAction.SwitchOnClick : VirtualKeys.EdgeAction.Switch;
+                }
+            }
+
+            if (action != VirtualKeys.EdgeAction.None && chk_showRedIndicatorArrow.Checked)
+            {
+                m_edgeIndicatorArrow.showAt(edge);
+            }
+            else
+            {
+                m_edgeIndicatorArrow.Hide();
+            }
+            return action;
         }
 
+        /// <summary>
+        /// Switches one desktop over the edge, taking a dragged window along.
+        /// </summary>
         public void onEdgeRaised(bool bLeftMouseButtonPressed, bool bAltModifier, bool bCtrlModifier, bool bShiftModifier, VirtualKeys.Edge edge)
         {
+            Point offset = getEdgeOffset(edge);
+            directSwitchToDesktopRelative(offset.X, offset.Y, bLeftMouseButtonPressed && m_hWndDraggedWindow != IntPtr.Zero, bAltModifier, bCtrlModifier);
+        }
+
+        /// <summary>
+        /// The grid step over an edge: Left is (-1, 0), Top (0, -1).
+        /// </summary>
+        private static Point getEdgeOffset(VirtualKeys.Edge edge)
+        {
+            switch (edge)
+            {
+                case VirtualKeys.Edge.Left:
+                    return new Point(-1, 0);
+                case VirtualKeys.Edge.Right:
+                    return new Point(1, 0);
+                case VirtualKeys.Edge.Top:
+                    return new Point(0, -1);
+                case VirtualKeys.Edge.Bottom:
+                    return new Point(0, 1);
+            }
+            return Point.Empty;
         }
 
         private void Settings_Load(object sender, EventArgs e)
