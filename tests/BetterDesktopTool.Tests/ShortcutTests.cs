@@ -158,6 +158,34 @@ namespace BetterDesktopTool.Tests
             Assert.Single(m_vPressed);
         }
 
+        [Fact]
+        public void OwnKeyCombinationJoinsTheKeyboardListsUntilRemoved()
+        {
+            InputSelector keys = selector("ShowKeyboard", 0);
+            int iFixedItems = keys.Items.Count;
+            UserKeyboardShortcuts window = new UserKeyboardShortcuts();
+            window.Show();
+            Control record = window.Controls["txt_record"];
+            record.Focus();
+            Application.DoEvents();
+            press(Keys.LControlKey, Keys.K);
+            Assert.Equal("Ctrl + K", record.Text);
+            ((Button)window.Controls["btn_add"]).PerformClick();
+            keys.UpdateShortcutList();
+            keys.SelectedIndex = iFixedItems;
+            Assert.Equal("Ctrl + K", keys.Text);
+            press(Keys.RControlKey, Keys.K);
+            Assert.Single(m_vPressed);
+
+            ((ListBox)window.Controls["lb_shortcuts"]).SelectedIndex = 0;
+            ((Button)window.Controls["btn_remove"]).PerformClick();
+            keys.UpdateShortcutList();
+            Assert.Equal("", Properties.Settings.Default.UserKeyboardShortcuts);
+            Assert.Equal(iFixedItems, keys.Items.Count);
+            Assert.Equal(0, keys.SelectedIndex);
+            window.Dispose();
+        }
+
         private class EdgeListener : IEdge
         {
             public VirtualKeys.EdgeAction m_action;
