@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
+using BetterDesktopTool.Interface.DesktopInteraction;
 using BetterDesktopTool.Shortcuts;
 using Xunit;
 
@@ -136,54 +138,90 @@ namespace BetterDesktopTool.Tests
             Assert.Equal(new List<int> { iModifiers | (int)Keys.Left, iModifiers | (int)Keys.D3 }, m_vPressed);
         }
 
-        [Fact]
-        public void CornerRaisesAfterTheDelayOnly()
+        private static T field<T>(object obj, string strName)
         {
-            VirtualKeys.Instance.CornerDelay = 300;
-            selector("ShowCorner", 2);
-            mouse(Win32.WM_MOUSEMOVE, Screen.PrimaryScreen.Bounds.Right - 1, 0);
-            Thread.Sleep(150);
-            Application.DoEvents();
-            Assert.Empty(m_vPressed);
-            Thread.Sleep(300);
-            Application.DoEvents();
-            Assert.Equal(new List<int> { VirtualKeys.VK_CORNER_TOPRIGHT }, m_vPressed);
+            return (T)obj.GetType().GetField(strName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(obj);
+        }
 
-            // Leaving before the delay raises nothing; another corner is not this selector's.
-            mouse(Win32.WM_MOUSEMOVE, 0, 0);
-            mouse(Win32.WM_MOUSEMOVE, Screen.PrimaryScreen.Bounds.Right - 1, 0);
-            mouse(Win32.WM_MOUSEMOVE, 200, 200);
-            Thread.Sleep(400);
-            Application.DoEvents();
-            Assert.Single(m_vPressed);
+        [Fact]
+        public void KeyCombinationTogglesShowAllWindowsOnTheServer()
+        {
+            using (SettingsWindow window = new SettingsWindow())
+            {
+                DesktopInterface.leaveAll(true);
+                field<InputSelector>(window, "keyInput_Expose").SelectedIndex = 17;
+                press(Keys.LControlKey, Keys.F5);
+                Assert.Equal(DesktopInterface.EXPOSE_STATE_WINDOWS_OVERVIEW, DesktopInterface.expose_getState() & 0x0F);
+                Assert.Equal(17, Properties.Settings.Default.KeyboardExposeAll);
+            }
+        }
+
+        [Fact]
+        public void CornerTogglesShowDesktopAfterTheDelayOnly()
+        {
+            Properties.Settings.Default.CornerDelay = 300;
+            using (SettingsWindow window = new SettingsWindow())
+            {
+                DesktopInterface.leaveAll(true);
+                field<InputSelector>(window, "edgeInput_ExposeDesktop").SelectedIndex = 1;
+                mouse(Win32.WM_MOUSEMOVE, 0, 0);
+                Thread.Sleep(150);
+                Application.DoEvents();
+                Assert.Equal(DesktopInterface.EXPOSE_STATE_DESKTOP_NONE, DesktopInterface.desktopexpose_getState());
+                Thread.Sleep(300);
+                Application.DoEvents();
+                Assert.Equal(DesktopInterface.EXPOSE_STATE_DESKTOP_OVERVIEW, DesktopInterface.desktopexpose_getState());
+
+                // Leaving before the delay raises nothing.
+                mouse(Win32.WM_MOUSEMOVE, 200, 200);
+                mouse(Win32.WM_MOUSEMOVE, 0, 0);
+                mouse(Win32.WM_MOUSEMOVE, 200, 200);
+                Thread.Sleep(400);
+                Application.DoEvents();
+                Assert.Equal(DesktopInterface.EXPOSE_STATE_DESKTOP_OVERVIEW, DesktopInterface.desktopexpose_getState());
+            }
+        }
+
+        [Fact]
+        public void EdgeSwitchesNothingWithoutLicence()
+        {
+            using (SettingsWindow window = new SettingsWindow())
+            {
+                field<CheckBox>(window, "chk_switchborder").Checked = true;
+                field<CheckBox>(window, "chk_showRedIndicatorArrow").Checked = true;
+                DesktopInterface.virtualdesktop_setEnabled(true);
+                DesktopInterface.virtualdesktop_switchToDesktop(1, 0);
+                mouse(Win32.WM_MOUSEMOVE, 0, 300);
+                Assert.Equal(VirtualKeys.EdgeAction.None, window.onEdgePrepare(false, false, false, false, VirtualKeys.Edge.Left));
+                Assert.False(field<Form>(window, "m_edgeIndicatorArrow").Visible);
+                Assert.Equal(1, DesktopInterface.virtualdesktop_getHorizontalIndex());
+            }
         }
 
         [Fact]
         public void OwnKeyCombinationJoinsTheKeyboardListsUntilRemoved()
         {
-            InputSelector keys = selector("ShowKeyboard", 0);
-            int iFixedItems = keys.Items.Count;
-            UserKeyboardShortcuts window = new UserKeyboardShortcuts();
-            window.Show();
-            Control record = window.Controls["txt_record"];
-            record.Focus();
-            Application.DoEvents();
-            press(Keys.LControlKey, Keys.K);
-            Assert.Equal("Ctrl + K", record.Text);
-            ((Button)window.Controls["btn_add"]).PerformClick();
-            keys.UpdateShortcutList();
-            keys.SelectedIndex = iFixedItems;
-            Assert.Equal("Ctrl + K", keys.Text);
-            press(Keys.RControlKey, Keys.K);
-            Assert.Single(m_vPressed);
+            using (SettingsWindow window = new SettingsWindow())
+            {
+                InputSelector keys = field<InputSelector>(window, "keyInput_Expose");
+                int iFixedItems = keys.Items.Count;
+                // Its buttons sit on a tab page not shown, so the click handler is called.
+                typeof(SettingsWindow).GetMethod("btn_userKeyboardShortcuts1_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { null, EventArgs.Empty });
+                UserKeyboardShortcuts shortcuts = field<UserKeyboardShortcuts>(window, "m_userKeyboardShorcuts");
+                field<TextBox>(shortcuts, "txt_record").Focus();
+                Application.DoEvents();
+                press(Keys.LControlKey, Keys.K);
+                field<Button>(shortcuts, "btn_add").PerformClick();
+                keys.SelectedIndex = iFixedItems;
+                Assert.Equal("Ctrl + K", keys.Text);
+                Assert.Equal(iFixedItems, Properties.Settings.Default.KeyboardExposeAll);
 
-            ((ListBox)window.Controls["lb_shortcuts"]).SelectedIndex = 0;
-            ((Button)window.Controls["btn_remove"]).PerformClick();
-            keys.UpdateShortcutList();
-            Assert.Equal("", Properties.Settings.Default.UserKeyboardShortcuts);
-            Assert.Equal(iFixedItems, keys.Items.Count);
-            Assert.Equal(0, keys.SelectedIndex);
-            window.Dispose();
+                field<ListBox>(shortcuts, "lb_shortcuts").SelectedIndex = 0;
+                field<Button>(shortcuts, "btn_remove").PerformClick();
+                Assert.Equal("", Properties.Settings.Default.UserKeyboardShortcuts);
+                Assert.Equal(iFixedItems, keys.Items.Count);
+                Assert.Equal(0, Properties.Settings.Default.KeyboardExposeAll);
+            }
         }
 
         private class EdgeListener : IEdge
