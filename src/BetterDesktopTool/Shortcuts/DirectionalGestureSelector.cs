@@ -70,13 +70,14 @@ namespace BetterDesktopTool.Shortcuts
         }
 
         /// <summary>
-        /// Swipes chosen here that other selectors use are taken from them (set to none) when
-        /// CaptureGesture agrees; otherwise the choice goes back to the previous one.
+        /// Swipes the user chooses here that other selectors use are taken from them (set to none)
+        /// when CaptureGesture agrees; otherwise the choice goes back to the previous one. Choices
+        /// restored while the window is hidden are not asked about.
         /// </summary>
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             List<ITouchGesture> users = VirtualKeys.Instance.getTouchGesturesUsing(getVirtualKeyCodes(), this);
-            if (users.Count > 0)
+            if (Visible && users.Count > 0)
             {
                 if (CaptureGesture == null || !CaptureGesture())
                 {
