@@ -26,6 +26,7 @@ namespace TouchDevice
 
         /// <summary>
         /// The next whole line appended to the file; a file cut shorter is read from its start.
+        /// Lines older than a second were performed while nobody listened and are dropped.
         /// </summary>
         public string getRecognizedGesture()
         {
@@ -38,6 +39,10 @@ namespace TouchDevice
                 if (stream.Length < m_lOffset)
                 {
                     m_lOffset = 0;
+                }
+                if (File.GetLastWriteTimeUtc(m_strPath) < DateTime.UtcNow.AddSeconds(-1))
+                {
+                    m_lOffset = stream.Length;
                 }
                 stream.Seek(m_lOffset, SeekOrigin.Begin);
                 byte[] buffer = new byte[stream.Length - m_lOffset];
