@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
+using BetterDesktopTool.Interface.DesktopInteraction;
 using BetterDesktopTool.Shortcuts;
 using Xunit;
 
@@ -31,27 +32,38 @@ namespace BetterDesktopTool.Tests
             {
                 device.Gestures.Enqueue(strGesture);
             }
-            BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
-            typeof(VirtualKeys).GetField("m_touchDevice", flags).SetValue(VirtualKeys.Instance, device);
+            typeof(VirtualKeys).GetField("m_touchDevice", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(VirtualKeys.Instance, device);
             VirtualKeys.Instance.Enabled = true;
-            typeof(VirtualKeys).GetMethod("timer_ReadGestures", flags).Invoke(VirtualKeys.Instance, new object[] { null, null });
+            Reflect.Call(VirtualKeys.Instance, "timer_ReadGestures", null, null);
         }
 
         [Fact]
-        public void ChosenGestureRaisesItsActionThenItsCounterGestureUntilCleared()
+        public void GesturesTurnedOnToggleShowAllWindowsAndItsCounterGestureTurnedOffAreReset()
         {
-            using (GestureSelector expose = new GestureSelector())
+            Properties.Settings.Default.Reset();
+            using (SettingsWindow window = new SettingsWindow())
             {
-                List<string> raised = new List<string>();
-                expose.SelectedGestureRaised += iCode => raised.Add("selected " + iCode);
-                expose.CounterGestureRaised += iCode => raised.Add("counter " + iCode);
+                CheckBox gestures = Reflect.Get<CheckBox>(window, "chk_gesturesEnabled");
+                GestureSelector expose = Reflect.Get<GestureSelector>(window, "gestureInput_Expose");
+                DesktopInterface.leaveAll(true);
+                gestures.Checked = true;
+                int iWide = window.Width;
                 expose.SelectedIndex = 1;
 
-                perform("3-finger swipe up", "3-finger swipe down", "3-finger swipe down", "3-finger swipe up");
+                perform("3-finger swipe up");
+                Assert.Equal(DesktopInterface.EXPOSE_STATE_WINDOWS_OVERVIEW, DesktopInterface.expose_getState() & 0x0F);
+                perform("3-finger swipe down");
+                Assert.Equal(DesktopInterface.EXPOSE_STATE_WINDOWS_NONE, DesktopInterface.expose_getState() & 0x0F);
+                perform("3-finger swipe up");
                 VirtualKeys.Instance.AssignCounterGesture(null);
                 perform("3-finger swipe down");
+                Assert.Equal(DesktopInterface.EXPOSE_STATE_WINDOWS_OVERVIEW, DesktopInterface.expose_getState() & 0x0F);
 
-                Assert.Equal(new[] { "selected 1", "counter 2", "selected 1" }, raised);
+                gestures.Checked = false;
+                Assert.True(window.Width < iWide);
+                Assert.Equal(0, expose.SelectedIndex);
+                Assert.Equal(new object[] { false, 0 }, new object[] { Properties.Settings.Default.EnableMultitouchGestures, Properties.Settings.Default.GestureExpose });
+                DesktopInterface.leaveAll(true);
             }
         }
 
@@ -89,8 +101,7 @@ namespace BetterDesktopTool.Tests
                 perform("4-finger swipe right", "3-finger swipe up");
                 window.Close();
 
-                Label label = (Label)typeof(MultitouchGesture).GetField("lbl_lastGesture", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window);
-                Assert.Equal("3-finger swipe up", label.Text);
+                Assert.Equal("3-finger swipe up", Reflect.Get<Label>(window, "lbl_lastGesture").Text);
                 Assert.False(window.Visible);
                 Assert.False(window.IsDisposed);
             }
@@ -133,7 +144,7 @@ namespace BetterDesktopTool.Tests
 
                 perform("None", "4-finger swipe up");
                 VirtualKeys.Instance.Enabled = false;
-                typeof(VirtualKeys).GetMethod("raiseGesture", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(VirtualKeys.Instance, new object[] { 6 });
+                Reflect.Call(VirtualKeys.Instance, "raiseGesture", 6);
                 VirtualKeys.Instance.Enabled = true;
 
                 Assert.Equal(0, iRaised);
