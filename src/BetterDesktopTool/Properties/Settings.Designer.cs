@@ -694,6 +694,15 @@ namespace BetterDesktopTool.Properties {
         public string LicenseUrl {
             get {
                 return ((string)(this["LicenseUrl"]));
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string UserKeyboardShortcuts {
+            get {
+                return ((string)(this["UserKeyboardShortcuts"]));
+            }
+            set {
+                this["UserKeyboardShortcuts"] = value;
             }
         }
     }
