@@ -694,6 +694,9 @@ namespace BetterDesktopTool.Properties {
         public string LicenseUrl {
             get {
                 return ((string)(this["LicenseUrl"]));
+            }
+        }
+        
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
