@@ -47,7 +47,6 @@ namespace BetterDesktopTool.Tests
                 context.Response.ContentLength64 = body.Length;
                 context.Response.OutputStream.Write(body, 0, body.Length);
                 context.Response.Close();
-                listener.Stop();
             });
             return strUrl;
         }

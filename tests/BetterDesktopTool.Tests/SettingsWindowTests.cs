@@ -36,11 +36,9 @@ namespace BetterDesktopTool.Tests
         [Fact]
         public void KeepAliveRelaunchesADeadServerAndPushesAgain()
         {
-            foreach (Process process in Process.GetProcessesByName("BetterDesktopToolServer.exe"))
-                process.Kill();
-            foreach (Process process in Process.GetProcessesByName("BetterDesktopToolServer"))
-                process.Kill();
-            System.Threading.Thread.Sleep(300);
+            Process server = (Process)typeof(DesktopInterface).GetField("m_interactionServer", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
+            server.Kill();
+            server.WaitForExit();
             Reflect.CallStatic(typeof(DesktopInterface), "keepAlive");
             Assert.Equal(4, DesktopInterface.expose_getAnimationSpeedFactor());
         }
@@ -67,6 +65,7 @@ namespace BetterDesktopTool.Tests
         [Fact]
         public void TrayPauseDisablesShortcutsUntilResumed()
         {
+            DesktopInterface.leaveAll(true);
             ToolStripMenuItem pause = Reflect.Get<ToolStripMenuItem>(m_window, "disableAllShortcutsToolStripMenuItem");
             pause.PerformClick();
             Assert.False(VirtualKeys.Instance.Enabled);
