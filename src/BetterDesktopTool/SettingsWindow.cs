@@ -1185,6 +1185,11 @@ namespace BetterDesktopTool
                 e.Cancel = true;
                 Visible = false;
             }
+            else
+            {
+                // Mono raises no FormClosed for Application.Exit, so the first start ends here.
+                SettingsWindow_FormClosed(sender, null);
+            }
         }
 
         private void appTrayIcon_MouseDoubleClick(object sender, MouseEventArgs e)

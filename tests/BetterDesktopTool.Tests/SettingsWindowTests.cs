@@ -90,5 +90,30 @@ namespace BetterDesktopTool.Tests
             Assert.Equal(2, DesktopInterface.virtualdesktop_getVerticalCount());
             Assert.Equal(3, Reflect.Get<VirtualDesktopConfig>(m_window, "virtualDesktopConfig1").VirtualDesktopHorizontal);
         }
+
+        [Fact]
+        public void UserCloseHidesAndExitEndsTheFirstStart()
+        {
+            m_window.Show();
+            FormClosingEventArgs userClose = new FormClosingEventArgs(CloseReason.UserClosing, false);
+            Reflect.Call(m_window, "Settings_FormClosing", m_window, userClose);
+            Assert.True(userClose.Cancel);
+            Assert.False(m_window.Visible);
+            Assert.True(Settings.Default.FirstStart);
+            Reflect.Call(m_window, "Settings_FormClosing", m_window, new FormClosingEventArgs(CloseReason.ApplicationExitCall, false));
+            Assert.False(Settings.Default.FirstStart);
+        }
+
+        [Fact]
+        public void StoredValueSurvivesSavesThatDoNotSetIt()
+        {
+            Settings.Default.EnableKeyboardWindowSwitching = false;
+            Settings.Default.Save();
+            Settings.Default.Reload();
+            Assert.False(Settings.Default.EnableKeyboardWindowSwitching);
+            Settings.Default.Save();
+            Settings.Default.Reload();
+            Assert.False(Settings.Default.EnableKeyboardWindowSwitching);
+        }
     }
 }
