@@ -287,7 +287,8 @@ int GetWindowRect(intptr_t hWnd, RECT *lpRect)
     ok = XGetWindowAttributes(d, hWnd, &a) && XTranslateCoordinates(d, hWnd, a.root, 0, 0, &x, &y, &child);
     if (!untrap(d) || !ok)
         return 0;
-    *lpRect = (RECT) { x, y, x + a.width, y + a.height };
+    /* The outer rectangle, border included, as Windows counts the frame in. */
+    *lpRect = (RECT) { x - a.border_width, y - a.border_width, x + a.width + a.border_width, y + a.height + a.border_width };
     return 1;
 }
 
