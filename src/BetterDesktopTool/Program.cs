@@ -25,9 +25,6 @@ namespace BetterDesktopTool
             }
             SettingsWindow settingsWindow = new SettingsWindow();
             Application.Run(settingsWindow);
-            // A window hidden in the tray is not closed by Application.Exit; disposing it takes the
-            // tray icon away while the display is still there.
-            settingsWindow.Dispose();
             DesktopInterface.shutdownServer();
         }
 

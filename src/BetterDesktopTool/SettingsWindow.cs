@@ -937,6 +937,9 @@ namespace BetterDesktopTool
         {
             InitializeComponent();
             appTrayIcon.ContextMenuStrip = trayMenu;
+            // Mono's NotifyIcon does not join the container it is given; disposed with the window,
+            // it leaves the tray before the display closes.
+            components.Add(appTrayIcon);
             using (Graphics graphics = CreateGraphics())
             {
                 m_fDPIRatio = graphics.DpiX / 96f;
