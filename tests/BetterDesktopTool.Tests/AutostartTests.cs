@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using BetterDesktopTool.Utils;
@@ -16,22 +15,17 @@ namespace BetterDesktopTool.Tests
     {
         private static readonly string s_strTaskFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "TaskScheduler", "BetterDesktopTool.xml");
 
-        private static CheckBox autoStartBox(SettingsWindow window)
-        {
-            return (CheckBox)typeof(SettingsWindow).GetField("chk_autoStart", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window);
-        }
-
         [Fact]
         public void TickingAutostartRegistersALogonTaskForTheExeAndUntickingDeletesIt()
         {
             using (SettingsWindow window = new SettingsWindow())
             {
-                autoStartBox(window).Checked = true;
+                Reflect.Get<CheckBox>(window, "chk_autoStart").Checked = true;
                 XElement task = XElement.Load(s_strTaskFile);
                 Assert.NotNull(task.Element("Triggers").Element("LogonTrigger"));
                 Assert.Equal(typeof(SettingsWindow).Assembly.Location, (string)task.Element("Actions").Element("Exec").Element("Command"));
 
-                autoStartBox(window).Checked = false;
+                Reflect.Get<CheckBox>(window, "chk_autoStart").Checked = false;
                 Assert.False(File.Exists(s_strTaskFile));
             }
         }
@@ -42,12 +36,12 @@ namespace BetterDesktopTool.Tests
             Autostart.addAutoStart();
             using (SettingsWindow window = new SettingsWindow())
             {
-                Assert.True(autoStartBox(window).Checked);
+                Assert.True(Reflect.Get<CheckBox>(window, "chk_autoStart").Checked);
             }
             Autostart.removeAutoStart();
             using (SettingsWindow window = new SettingsWindow())
             {
-                Assert.False(autoStartBox(window).Checked);
+                Assert.False(Reflect.Get<CheckBox>(window, "chk_autoStart").Checked);
             }
         }
 

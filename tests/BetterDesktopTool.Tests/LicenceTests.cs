@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -51,16 +50,6 @@ namespace BetterDesktopTool.Tests
             return strUrl;
         }
 
-        private static T field<T>(object obj, string strName)
-        {
-            return (T)obj.GetType().GetField(strName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(obj);
-        }
-
-        private static void click(object obj, string strHandler)
-        {
-            obj.GetType().GetMethod(strHandler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(obj, new object[] { null, EventArgs.Empty });
-        }
-
         [Fact]
         public void LicenceDialogSendsKeyAndRefusalLeavesNoLicenceAndDesktopsOff()
         {
@@ -69,17 +58,17 @@ namespace BetterDesktopTool.Tests
             Settings.Default.EnabledVirtualDesktops = true;
             using (SettingsWindow window = new SettingsWindow())
             {
-                click(window, "btn_License_Click");
-                LicenseDialog dialog = field<LicenseDialog>(window, "m_licenseDialog");
+                Reflect.Call(window, "btn_License_Click", null, EventArgs.Empty);
+                LicenseDialog dialog = Reflect.Get<LicenseDialog>(window, "m_licenseDialog");
                 Assert.True(dialog.Visible);
-                field<TextBox>(dialog, "txt_licenseKey").Text = "ABCD-1234";
-                field<Button>(dialog, "btn_activate").PerformClick();
+                Reflect.Get<TextBox>(dialog, "txt_licenseKey").Text = "ABCD-1234";
+                Reflect.Get<Button>(dialog, "btn_activate").PerformClick();
                 window.updateLicenseFunctions();
 
                 Assert.Equal(new[] { "POST ABCD-1234" }, received);
-                Assert.Contains("refused", field<Label>(dialog, "lbl_result").Text);
+                Assert.Contains("refused", Reflect.Get<Label>(dialog, "lbl_result").Text);
                 Assert.Equal(LicenseManager.LicenseTypeEnum.NoLicense, LicenseManager.LicenseType);
-                Assert.False(field<CheckBox>(window, "chk_enableVirtualDesktop").Checked);
+                Assert.False(Reflect.Get<CheckBox>(window, "chk_enableVirtualDesktop").Checked);
                 Assert.False(Settings.Default.EnabledVirtualDesktops);
             }
         }
@@ -132,9 +121,9 @@ namespace BetterDesktopTool.Tests
             Settings.Default["LicenseUrl"] = "http://127.0.0.1:" + freePort() + "/license";
             using (LicenseDialog dialog = new LicenseDialog())
             {
-                field<TextBox>(dialog, "txt_licenseKey").Text = "ABCD-1234";
-                click(dialog, "btn_activate_Click");
-                Assert.Contains("could not be reached", field<Label>(dialog, "lbl_result").Text);
+                Reflect.Get<TextBox>(dialog, "txt_licenseKey").Text = "ABCD-1234";
+                Reflect.Call(dialog, "btn_activate_Click", null, EventArgs.Empty);
+                Assert.Contains("could not be reached", Reflect.Get<Label>(dialog, "lbl_result").Text);
                 Assert.Equal(LicenseManager.LicenseTypeEnum.NoLicense, LicenseManager.LicenseType);
             }
         }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -138,18 +137,13 @@ namespace BetterDesktopTool.Tests
             Assert.Equal(new List<int> { iModifiers | (int)Keys.Left, iModifiers | (int)Keys.D3 }, m_vPressed);
         }
 
-        private static T field<T>(object obj, string strName)
-        {
-            return (T)obj.GetType().GetField(strName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(obj);
-        }
-
         [Fact]
         public void KeyCombinationTogglesShowAllWindowsOnTheServer()
         {
             using (SettingsWindow window = new SettingsWindow())
             {
                 DesktopInterface.leaveAll(true);
-                field<InputSelector>(window, "keyInput_Expose").SelectedIndex = 17;
+                Reflect.Get<InputSelector>(window, "keyInput_Expose").SelectedIndex = 17;
                 press(Keys.LControlKey, Keys.F5);
                 Assert.Equal(DesktopInterface.EXPOSE_STATE_WINDOWS_OVERVIEW, DesktopInterface.expose_getState() & 0x0F);
                 Assert.Equal(17, Properties.Settings.Default.KeyboardExposeAll);
@@ -163,7 +157,7 @@ namespace BetterDesktopTool.Tests
             using (SettingsWindow window = new SettingsWindow())
             {
                 DesktopInterface.leaveAll(true);
-                field<InputSelector>(window, "edgeInput_ExposeDesktop").SelectedIndex = 1;
+                Reflect.Get<InputSelector>(window, "edgeInput_ExposeDesktop").SelectedIndex = 1;
                 mouse(Win32.WM_MOUSEMOVE, 0, 0);
                 Thread.Sleep(150);
                 Application.DoEvents();
@@ -187,13 +181,13 @@ namespace BetterDesktopTool.Tests
         {
             using (SettingsWindow window = new SettingsWindow())
             {
-                field<CheckBox>(window, "chk_switchborder").Checked = true;
-                field<CheckBox>(window, "chk_showRedIndicatorArrow").Checked = true;
+                Reflect.Get<CheckBox>(window, "chk_switchborder").Checked = true;
+                Reflect.Get<CheckBox>(window, "chk_showRedIndicatorArrow").Checked = true;
                 DesktopInterface.virtualdesktop_setEnabled(true);
                 DesktopInterface.virtualdesktop_switchToDesktop(1, 0);
                 mouse(Win32.WM_MOUSEMOVE, 0, 300);
                 Assert.Equal(VirtualKeys.EdgeAction.None, window.onEdgePrepare(false, false, false, false, VirtualKeys.Edge.Left));
-                Assert.False(field<Form>(window, "m_edgeIndicatorArrow").Visible);
+                Assert.False(Reflect.Get<Form>(window, "m_edgeIndicatorArrow").Visible);
                 Assert.Equal(1, DesktopInterface.virtualdesktop_getHorizontalIndex());
             }
         }
@@ -203,21 +197,21 @@ namespace BetterDesktopTool.Tests
         {
             using (SettingsWindow window = new SettingsWindow())
             {
-                InputSelector keys = field<InputSelector>(window, "keyInput_Expose");
+                InputSelector keys = Reflect.Get<InputSelector>(window, "keyInput_Expose");
                 int iFixedItems = keys.Items.Count;
                 // Its buttons sit on a tab page not shown, so the click handler is called.
-                typeof(SettingsWindow).GetMethod("btn_userKeyboardShortcuts1_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { null, EventArgs.Empty });
-                UserKeyboardShortcuts shortcuts = field<UserKeyboardShortcuts>(window, "m_userKeyboardShorcuts");
-                field<TextBox>(shortcuts, "txt_record").Focus();
+                Reflect.Call(window, "btn_userKeyboardShortcuts1_Click", null, EventArgs.Empty);
+                UserKeyboardShortcuts shortcuts = Reflect.Get<UserKeyboardShortcuts>(window, "m_userKeyboardShorcuts");
+                Reflect.Get<TextBox>(shortcuts, "txt_record").Focus();
                 Application.DoEvents();
                 press(Keys.LControlKey, Keys.K);
-                field<Button>(shortcuts, "btn_add").PerformClick();
+                Reflect.Get<Button>(shortcuts, "btn_add").PerformClick();
                 keys.SelectedIndex = iFixedItems;
                 Assert.Equal("Ctrl + K", keys.Text);
                 Assert.Equal(iFixedItems, Properties.Settings.Default.KeyboardExposeAll);
 
-                field<ListBox>(shortcuts, "lb_shortcuts").SelectedIndex = 0;
-                field<Button>(shortcuts, "btn_remove").PerformClick();
+                Reflect.Get<ListBox>(shortcuts, "lb_shortcuts").SelectedIndex = 0;
+                Reflect.Get<Button>(shortcuts, "btn_remove").PerformClick();
                 Assert.Equal("", Properties.Settings.Default.UserKeyboardShortcuts);
                 Assert.Equal(iFixedItems, keys.Items.Count);
                 Assert.Equal(0, Properties.Settings.Default.KeyboardExposeAll);

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using BetterDesktopTool.WindowClassification;
 using Microsoft.Win32;
@@ -40,14 +39,9 @@ namespace BetterDesktopTool.Tests
             }
         }
 
-        private static object field(object owner, string strName)
-        {
-            return owner.GetType().GetField(strName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
         private static string[] listed(GlobalApplications dialog)
         {
-            ListBox list = (ListBox)field(dialog, "lb_globalWindows");
+            ListBox list = Reflect.Get<ListBox>(dialog, "lb_globalWindows");
             return list.Items.Cast<object>().Select(list.GetItemText).OrderBy(strText => strText).ToArray();
         }
 
@@ -58,7 +52,7 @@ namespace BetterDesktopTool.Tests
             addEntry(IGNORED, "2", "calc.exe", "CalcFrame");
             using (SettingsWindow window = new SettingsWindow())
             {
-                typeof(SettingsWindow).GetMethod("btn_resetIgnored_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { null, EventArgs.Empty });
+                Reflect.Call(window, "btn_resetIgnored_Click", null, EventArgs.Empty);
             }
             Assert.Empty(entryNames(IGNORED));
         }
@@ -70,13 +64,13 @@ namespace BetterDesktopTool.Tests
             addEntry(GLOBAL, "2", "chat.exe", "ChatFrame");
             using (SettingsWindow window = new SettingsWindow())
             {
-                typeof(SettingsWindow).GetMethod("btn_resetGlobalWindows_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { null, EventArgs.Empty });
-                GlobalApplications dialog = (GlobalApplications)field(window, "m_globalApplications");
+                Reflect.Call(window, "btn_resetGlobalWindows_Click", null, EventArgs.Empty);
+                GlobalApplications dialog = Reflect.Get<GlobalApplications>(window, "m_globalApplications");
                 Assert.Equal(new[] { "chat.exe (ChatFrame)", "player.exe (PlayerFrame)" }, listed(dialog));
 
-                ListBox list = (ListBox)field(dialog, "lb_globalWindows");
+                ListBox list = Reflect.Get<ListBox>(dialog, "lb_globalWindows");
                 list.SelectedIndex = list.FindStringExact("player.exe (PlayerFrame)");
-                ((Button)field(dialog, "btn_remove")).PerformClick();
+                Reflect.Get<Button>(dialog, "btn_remove").PerformClick();
                 Assert.Equal(new[] { "2" }, entryNames(GLOBAL));
                 Assert.Equal(new[] { "chat.exe (ChatFrame)" }, listed(dialog));
             }

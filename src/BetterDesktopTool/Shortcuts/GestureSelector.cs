@@ -73,12 +73,7 @@ namespace BetterDesktopTool.Shortcuts
 
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
-            e.DrawBackground();
-            if (e.Index >= 0)
-            {
-                TextRenderer.DrawText(e.Graphics, Items[e.Index].ToString(), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
-            }
-            e.DrawFocusRectangle();
+            InputSelector.drawItemText(this, e);
             base.OnDrawItem(e);
         }
 

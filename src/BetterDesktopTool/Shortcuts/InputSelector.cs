@@ -265,13 +265,21 @@ namespace BetterDesktopTool.Shortcuts
 
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
+            drawItemText(this, e);
+            base.OnDrawItem(e);
+        }
+
+        /// <summary>
+        /// The owner draw of every selector list: the item's text on its background.
+        /// </summary>
+        internal static void drawItemText(ComboBox box, DrawItemEventArgs e)
+        {
             e.DrawBackground();
             if (e.Index >= 0)
             {
-                TextRenderer.DrawText(e.Graphics, Items[e.Index].ToString(), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+                TextRenderer.DrawText(e.Graphics, box.Items[e.Index].ToString(), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
             }
             e.DrawFocusRectangle();
-            base.OnDrawItem(e);
         }
 
         protected override void Dispose(bool disposing)
