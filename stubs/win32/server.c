@@ -37,7 +37,7 @@ enum { MESSAGES(ENUM) };
 enum { WINDOWS_NONE = 0x01, WINDOWS_OVERVIEW = 0x04, SPACES_NONE = 0x10, SPACES_OVERVIEW = 0x40,
        DESKTOP_NONE = 0x100, DESKTOP_OVERVIEW = 0x400 };
 
-static long g_windows = WINDOWS_NONE, g_windowsKind, g_spaces = SPACES_NONE, g_desktop = DESKTOP_NONE;
+static long g_windows = WINDOWS_NONE, g_spaces = SPACES_NONE, g_desktop = DESKTOP_NONE;
 static long g_windowScreens, g_spacesScreens, g_arrangeRegular, g_speed, g_desktopSpeed, g_topLevelOnly;
 static long g_keyboardSelection, g_privateUsage, g_blockShutdown, g_activation;
 static long g_enabled, g_hCount = 1, g_vCount = 1, g_hIndex, g_vIndex;
@@ -86,11 +86,8 @@ static long handle(long msg, long w, long l)
     case WM_EXPOSE_TOGGLEALLWINDOW:
     case WM_EXPOSE_TOGGLEAPPWINDOWS:
     case WM_EXPOSE_TOGGLENONMINIMIZEDWINDOW:
-    case WM_EXPOSE_TOGGLEMINIMIZEDWINDOW: /* the same kind closes the overview, another switches to it */
-        if (g_windows == WINDOWS_OVERVIEW && g_windowsKind == msg)
-            g_windows = WINDOWS_NONE;
-        else
-            g_windows = WINDOWS_OVERVIEW, g_windowsKind = msg;
+    case WM_EXPOSE_TOGGLEMINIMIZEDWINDOW: /* any of the four leaves a window overview that is shown, whichever kind */
+        g_windows = g_windows == WINDOWS_OVERVIEW ? WINDOWS_NONE : WINDOWS_OVERVIEW;
         return g_windows | g_spaces;
     case WM_EXPOSE_TOGGLESPACES:
         if (g_enabled)

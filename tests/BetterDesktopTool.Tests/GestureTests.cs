@@ -58,6 +58,11 @@ namespace BetterDesktopTool.Tests
                 VirtualKeys.Instance.AssignCounterGesture(null);
                 perform("3-finger swipe down");
                 Assert.Equal(DesktopInterface.EXPOSE_STATE_WINDOWS_OVERVIEW, DesktopInterface.expose_getState() & 0x0F);
+                // The counter gesture of another window overview leaves it too.
+                DesktopInterface.leaveAll(true);
+                Reflect.Get<GestureSelector>(window, "gestureInput_ExposeApp").SelectedIndex = 5;
+                perform("4-finger swipe up", "4-finger swipe down");
+                Assert.Equal(DesktopInterface.EXPOSE_STATE_WINDOWS_NONE, DesktopInterface.expose_getState() & 0x0F);
 
                 gestures.Checked = false;
                 Assert.True(window.Width < iWide);
