@@ -71,6 +71,19 @@ namespace BetterDesktopTool.Tests
             Assert.False(VirtualKeys.Instance.Enabled);
             pause.PerformClick();
             Assert.True(VirtualKeys.Instance.Enabled);
+
+            // Paused while an overview is shown, a shortcut still leaves it; then none acts.
+            Reflect.Get<InputSelector>(m_window, "keyInput_Expose").SelectedIndex = 17;
+            ShortcutTests.press(Keys.LControlKey, Keys.F5);
+            pause.PerformClick();
+            ShortcutTests.press(Keys.LControlKey, Keys.F5);
+            Assert.False(DesktopInterface.isActive());
+            ShortcutTests.press(Keys.LControlKey, Keys.F5);
+            Assert.False(DesktopInterface.isActive());
+            pause.PerformClick();
+            ShortcutTests.press(Keys.LControlKey, Keys.F5);
+            Assert.True(DesktopInterface.isActive());
+            DesktopInterface.leaveAll(true);
         }
 
         [Fact]

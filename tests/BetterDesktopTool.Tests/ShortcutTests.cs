@@ -33,6 +33,7 @@ namespace BetterDesktopTool.Tests
                 selector.Dispose();
             }
             VirtualKeys.Instance.RegisterEdge(null);
+            VirtualKeys.Instance.SupressKeyAndMouse = true;
         }
 
         private InputSelector selector(string strKind, int iIndex)
@@ -71,7 +72,7 @@ namespace BetterDesktopTool.Tests
             return result != IntPtr.Zero;
         }
 
-        private static bool press(Keys modifier, Keys pressed)
+        internal static bool press(Keys modifier, Keys pressed)
         {
             key(Win32.WM_KEYDOWN, modifier);
             bool bSwallowed = key(Win32.WM_KEYDOWN, pressed);
@@ -91,12 +92,13 @@ namespace BetterDesktopTool.Tests
             Assert.False(press(Keys.LMenu, Keys.F5));
             Assert.Equal(new List<int> { InputSelector.MOD_CTRL | (int)Keys.F5 }, m_vPressed);
 
-            // Paused shortcuts are not swallowed; a disabled selector does not raise.
-            VirtualKeys.Instance.SupressKeyAndMouse = false;
-            Assert.False(press(Keys.LControlKey, Keys.F5));
+            // A disabled selector does not raise; paused shortcuts are not swallowed.
             keys.DisableShortcut = true;
             press(Keys.LControlKey, Keys.F5);
-            Assert.Equal(2, m_vPressed.Count);
+            Assert.Single(m_vPressed);
+            keys.DisableShortcut = false;
+            VirtualKeys.Instance.SupressKeyAndMouse = false;
+            Assert.False(press(Keys.LControlKey, Keys.F5));
         }
 
         [Fact]

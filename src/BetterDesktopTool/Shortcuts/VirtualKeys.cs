@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using BetterDesktopTool.Interface.DesktopInteraction;
 
 namespace BetterDesktopTool.Shortcuts
 {
@@ -262,6 +263,10 @@ namespace BetterDesktopTool.Shortcuts
 
         private void raise(bool bAlt, bool bCtrl, bool bShift, bool bWindows, int iKey)
         {
+            if (!mayRaise())
+            {
+                return;
+            }
             IVirtualKeys[] vListeners;
             lock (m_listeners)
             {
@@ -271,6 +276,15 @@ namespace BetterDesktopTool.Shortcuts
             {
                 listener.onVirtualKeyCombinationRaised(bAlt, bCtrl, bShift, bWindows, iKey);
             }
+        }
+
+        /// <summary>
+        /// While shortcuts are paused, they act only while an overview is shown, so it can still
+        /// be left.
+        /// </summary>
+        private bool mayRaise()
+        {
+            return SupressKeyAndMouse || DesktopInterface.isActive();
         }
 
         /// <summary>

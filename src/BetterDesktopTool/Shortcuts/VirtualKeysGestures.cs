@@ -146,7 +146,7 @@ namespace BetterDesktopTool.Shortcuts
         private void raiseGesture(int iVirtualGestureCode)
         {
             GestureRecognized?.Invoke(iVirtualGestureCode);
-            if (!Enabled)
+            if (!Enabled || !mayRaise())
             {
                 return;
             }
