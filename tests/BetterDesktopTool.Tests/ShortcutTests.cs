@@ -247,11 +247,14 @@ namespace BetterDesktopTool.Tests
             mouse(Win32.WM_MOUSEMOVE, 0, 310);
             listener.m_action = VirtualKeys.EdgeAction.SwitchOnClick;
             mouse(Win32.WM_MOUSEMOVE, 300, Screen.PrimaryScreen.Bounds.Bottom - 1);
+            // After the click's switch no desktop lies beyond: the edge, asked again, takes no further click.
+            listener.m_action = VirtualKeys.EdgeAction.None;
             Assert.True(mouse(Win32.WM_LBUTTONDOWN, 300, Screen.PrimaryScreen.Bounds.Bottom - 1));
             mouse(Win32.WM_LBUTTONUP, 300, Screen.PrimaryScreen.Bounds.Bottom - 1);
+            Assert.False(mouse(Win32.WM_LBUTTONDOWN, 300, Screen.PrimaryScreen.Bounds.Bottom - 1));
             mouse(Win32.WM_MOUSEMOVE, 300, 300);
             Assert.False(mouse(Win32.WM_LBUTTONDOWN, 300, 300));
-            Assert.Equal(new List<string> { "prepare Left", "raised Left", "prepare Bottom", "raised Bottom left", "prepare None" }, listener.m_vCalls);
+            Assert.Equal(new List<string> { "prepare Left", "raised Left", "prepare Bottom", "raised Bottom left", "prepare Bottom", "prepare None" }, listener.m_vCalls);
         }
     }
 }

@@ -185,7 +185,7 @@ namespace BetterDesktopTool.Shortcuts
 
         /// <summary>
         /// Mouse hook: raises the button presses as their virtual-key codes, follows the pointer
-        /// into corners and onto edges and raises an edge prepared for a click.
+        /// into corners and onto edges and raises an edge prepared for a click, then prepares it anew.
         /// </summary>
         internal IntPtr mouseHookProc(int nCode, IntPtr wParam, IntPtr lParam)
         {
@@ -204,7 +204,12 @@ namespace BetterDesktopTool.Shortcuts
                         {
                             bool bAlt = m_bAlt, bCtrl = m_bCtrl, bShift = m_bShift;
                             Edge edge = m_edge;
-                            post(delegate { m_edgeListener.onEdgeRaised(true, bAlt, bCtrl, bShift, edge); });
+                            m_edgeAction = EdgeAction.None;
+                            post(delegate
+                            {
+                                m_edgeListener.onEdgeRaised(true, bAlt, bCtrl, bShift, edge);
+                                prepareEdge(false, bAlt, bCtrl, bShift, edge);
+                            });
                             if (SupressKeyAndMouse)
                             {
                                 return (IntPtr)1;
