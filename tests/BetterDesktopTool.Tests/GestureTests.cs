@@ -23,7 +23,7 @@ namespace BetterDesktopTool.Tests
         }
 
         /// <summary>
-        /// Performs the gestures on a test double and lets VirtualKeys read them as its timer does.
+        /// Performs the gestures on a test double and lets VirtualKeys, with shortcuts on as at start, read them as its timer does.
         /// </summary>
         private static void perform(params string[] gestures)
         {
@@ -34,6 +34,7 @@ namespace BetterDesktopTool.Tests
             }
             typeof(VirtualKeys).GetField("m_touchDevice", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(VirtualKeys.Instance, device);
             VirtualKeys.Instance.Enabled = true;
+            VirtualKeys.Instance.SupressKeyAndMouse = true;
             Reflect.Call(VirtualKeys.Instance, "timer_ReadGestures", null, null);
         }
 

@@ -33,7 +33,6 @@ namespace BetterDesktopTool.Tests
                 selector.Dispose();
             }
             VirtualKeys.Instance.RegisterEdge(null);
-            VirtualKeys.Instance.SupressKeyAndMouse = true;
         }
 
         private InputSelector selector(string strKind, int iIndex)
