@@ -13,7 +13,7 @@ namespace BetterDesktopTool.Tests
     /// </summary>
     public class AutostartTests
     {
-        private static readonly string s_strTaskFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "TaskScheduler", "BetterDesktopTool.xml");
+        private static readonly string m_strTaskFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "TaskScheduler", "BetterDesktopTool.xml");
 
         [Fact]
         public void TickingAutostartRegistersALogonTaskForTheExeAndUntickingDeletesIt()
@@ -21,12 +21,12 @@ namespace BetterDesktopTool.Tests
             using (SettingsWindow window = new SettingsWindow())
             {
                 Reflect.Get<CheckBox>(window, "chk_autoStart").Checked = true;
-                XElement task = XElement.Load(s_strTaskFile);
+                XElement task = XElement.Load(m_strTaskFile);
                 Assert.NotNull(task.Element("Triggers").Element("LogonTrigger"));
                 Assert.Equal(typeof(SettingsWindow).Assembly.Location, (string)task.Element("Actions").Element("Exec").Element("Command"));
 
                 Reflect.Get<CheckBox>(window, "chk_autoStart").Checked = false;
-                Assert.False(File.Exists(s_strTaskFile));
+                Assert.False(File.Exists(m_strTaskFile));
             }
         }
 
@@ -49,7 +49,7 @@ namespace BetterDesktopTool.Tests
         public void TheTaskStartsAtTheUsersOwnLogonOnBatteryAndWithoutTimeLimit()
         {
             Autostart.addAutoStart();
-            XElement task = XElement.Load(s_strTaskFile);
+            XElement task = XElement.Load(m_strTaskFile);
             Autostart.removeAutoStart();
             Assert.Equal(Environment.UserDomainName + "\\" + Environment.UserName, (string)task.Element("Triggers").Element("LogonTrigger").Element("UserId"));
             XElement settings = task.Element("Settings");

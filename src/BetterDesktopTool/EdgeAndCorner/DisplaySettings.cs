@@ -12,7 +12,7 @@ namespace BetterDesktopTool.EdgeAndCorner
         /// <summary>
         /// The overviews in the order of corner settings read in OnPaint.
         /// </summary>
-        private static readonly string[] s_vOverviewNames = { "Show all Windows", "Show Foreground Windows", "Show Desktop", "Show Non-Minimized", "Show Minimized", "Show Virtual-Desktops" };
+        private static readonly string[] m_vOverviewNames = { "Show all Windows", "Show Foreground Windows", "Show Desktop", "Show Non-Minimized", "Show Minimized", "Show Virtual-Desktops" };
 
         public bool ShowEdges { get; set; }
 
@@ -64,7 +64,7 @@ namespace BetterDesktopTool.EdgeAndCorner
                         {
                             if (vCorners[j] == iCorner)
                             {
-                                strText += s_vOverviewNames[j] + "\n";
+                                strText += m_vOverviewNames[j] + "\n";
                             }
                         }
                         format.Alignment = iCorner % 2 == 1 ? StringAlignment.Near : StringAlignment.Far;

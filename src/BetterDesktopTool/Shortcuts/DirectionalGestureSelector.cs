@@ -43,7 +43,11 @@ namespace BetterDesktopTool.Shortcuts
                 return;
             }
             GestureRaisedHandler[] handlers = new GestureRaisedHandler[] { UpGestureRaised, DownGestureRaised, LeftGestureRaised, RightGestureRaised };
-            handlers[(iVirtualGestureCode - 1) % 4]?.Invoke(iVirtualGestureCode);
+            GestureRaisedHandler handler = handlers[(iVirtualGestureCode - 1) % 4];
+            if (handler != null)
+            {
+                handler(iVirtualGestureCode);
+            }
         }
 
         public List<int> getVirtualKeyCodes()

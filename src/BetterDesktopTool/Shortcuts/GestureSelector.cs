@@ -37,11 +37,17 @@ namespace BetterDesktopTool.Shortcuts
             if (m_iCounterGesture != 0 && iVirtualGestureCode == m_iCounterGesture)
             {
                 m_iCounterGesture = 0;
-                CounterGestureRaised?.Invoke(iVirtualGestureCode);
+                if (CounterGestureRaised != null)
+                {
+                    CounterGestureRaised(iVirtualGestureCode);
+                }
             }
             else if (!DisableShortcut && SelectedIndex > 0 && iVirtualGestureCode == SelectedIndex)
             {
-                SelectedGestureRaised?.Invoke(iVirtualGestureCode);
+                if (SelectedGestureRaised != null)
+                {
+                    SelectedGestureRaised(iVirtualGestureCode);
+                }
                 VirtualKeys.Instance.AssignCounterGesture(this);
             }
         }

@@ -20,11 +20,11 @@ namespace BetterDesktopTool.Shortcuts
         public const int MOD_SHIFT = 0x40000;
         public const int MOD_WINDOWS = 0x80000;
 
-        private static readonly int[] s_vKeyboardModifiers = { 0, MOD_CTRL, MOD_ALT, MOD_SHIFT, MOD_WINDOWS, MOD_CTRL | MOD_ALT };
-        private static readonly int[] s_vMouseModifiers = { 0, MOD_CTRL, MOD_ALT, MOD_SHIFT };
-        private static readonly Keys[] s_vMouseButtons = { Keys.MButton, Keys.XButton1, Keys.XButton2, Keys.RButton };
-        private static readonly int[] s_vDirectionalModifiers = { MOD_CTRL | MOD_ALT, MOD_CTRL | MOD_SHIFT, MOD_ALT | MOD_SHIFT, MOD_CTRL | MOD_WINDOWS, MOD_ALT | MOD_WINDOWS, MOD_SHIFT | MOD_WINDOWS, MOD_CTRL | MOD_ALT | MOD_SHIFT, MOD_WINDOWS, MOD_CTRL, MOD_ALT };
-        private static readonly string[] s_vCornerNames = { "Top Left Corner", "Top Right Corner", "Bottom Left Corner", "Bottom Right Corner" };
+        private static readonly int[] m_vKeyboardModifiers = { 0, MOD_CTRL, MOD_ALT, MOD_SHIFT, MOD_WINDOWS, MOD_CTRL | MOD_ALT };
+        private static readonly int[] m_vMouseModifiers = { 0, MOD_CTRL, MOD_ALT, MOD_SHIFT };
+        private static readonly Keys[] m_vMouseButtons = { Keys.MButton, Keys.XButton1, Keys.XButton2, Keys.RButton };
+        private static readonly int[] m_vDirectionalModifiers = { MOD_CTRL | MOD_ALT, MOD_CTRL | MOD_SHIFT, MOD_ALT | MOD_SHIFT, MOD_CTRL | MOD_WINDOWS, MOD_ALT | MOD_WINDOWS, MOD_SHIFT | MOD_WINDOWS, MOD_CTRL | MOD_ALT | MOD_SHIFT, MOD_WINDOWS, MOD_CTRL, MOD_ALT };
+        private static readonly string[] m_vCornerNames = { "Top Left Corner", "Top Right Corner", "Bottom Left Corner", "Bottom Right Corner" };
 
         public delegate void SelectedKeyCombinationPressedHandler(bool bAlt, bool bCtrl, bool bShift, bool bWindows, int iKey);
         public event SelectedKeyCombinationPressedHandler SelectedKeyCombinationPressed;
@@ -131,7 +131,7 @@ namespace BetterDesktopTool.Shortcuts
             vCodes.Add(0);
             if (m_bShowKeyboard)
             {
-                foreach (int iModifier in s_vKeyboardModifiers)
+                foreach (int iModifier in m_vKeyboardModifiers)
                 {
                     for (int iKey = (int)Keys.F1; iKey <= (int)Keys.F12; iKey++)
                     {
@@ -142,9 +142,9 @@ namespace BetterDesktopTool.Shortcuts
             }
             if (m_bShowMouse)
             {
-                foreach (int iModifier in s_vMouseModifiers)
+                foreach (int iModifier in m_vMouseModifiers)
                 {
-                    foreach (Keys button in s_vMouseButtons)
+                    foreach (Keys button in m_vMouseButtons)
                     {
                         // The right button alone stays the context menu's.
                         if (iModifier != 0 || button != Keys.RButton)
@@ -156,7 +156,7 @@ namespace BetterDesktopTool.Shortcuts
             }
             if (m_bShowKeyboardDirectional || m_bShowKeyboardNumerical)
             {
-                vCodes.AddRange(s_vDirectionalModifiers);
+                vCodes.AddRange(m_vDirectionalModifiers);
             }
             if (m_bShowCorner)
             {
@@ -185,7 +185,7 @@ namespace BetterDesktopTool.Shortcuts
             }
             if (iCode >= VirtualKeys.VK_CORNER_TOPLEFT && iCode <= VirtualKeys.VK_CORNER_BOTTOMRIGHT)
             {
-                return s_vCornerNames[iCode - VirtualKeys.VK_CORNER_TOPLEFT];
+                return m_vCornerNames[iCode - VirtualKeys.VK_CORNER_TOPLEFT];
             }
             if (m_bShowKeyboardDirectional)
             {

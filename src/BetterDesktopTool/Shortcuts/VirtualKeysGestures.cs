@@ -145,7 +145,10 @@ namespace BetterDesktopTool.Shortcuts
         /// </summary>
         private void raiseGesture(int iVirtualGestureCode)
         {
-            GestureRecognized?.Invoke(iVirtualGestureCode);
+            if (GestureRecognized != null)
+            {
+                GestureRecognized(iVirtualGestureCode);
+            }
             if (!Enabled || !mayRaise())
             {
                 return;
