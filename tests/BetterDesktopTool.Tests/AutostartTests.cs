@@ -24,6 +24,13 @@ namespace BetterDesktopTool.Tests
                 XElement task = XElement.Load(m_strTaskFile);
                 Assert.NotNull(task.Element("Triggers").Element("LogonTrigger"));
                 Assert.Equal(typeof(SettingsWindow).Assembly.Location, (string)task.Element("Actions").Element("Exec").Element("Command"));
+                // At the user's own logon, on battery too and without a time limit.
+                Assert.Equal(Environment.UserDomainName + "\\" + Environment.UserName, (string)task.Element("Triggers").Element("LogonTrigger").Element("UserId"));
+                XElement settings = task.Element("Settings");
+                Assert.Equal("PT0S", (string)settings.Element("ExecutionTimeLimit"));
+                Assert.False((bool)settings.Element("DisallowStartIfOnBatteries"));
+                Assert.False((bool)settings.Element("StopIfGoingOnBatteries"));
+                Assert.Equal("TASK_LOGON_INTERACTIVE_TOKEN", (string)task.Element("Principals").Element("Principal").Element("LogonType"));
 
                 Reflect.Get<CheckBox>(window, "chk_autoStart").Checked = false;
                 Assert.False(File.Exists(m_strTaskFile));
@@ -43,20 +50,6 @@ namespace BetterDesktopTool.Tests
             {
                 Assert.False(Reflect.Get<CheckBox>(window, "chk_autoStart").Checked);
             }
-        }
-
-        [Fact]
-        public void TheTaskStartsAtTheUsersOwnLogonOnBatteryAndWithoutTimeLimit()
-        {
-            Autostart.addAutoStart();
-            XElement task = XElement.Load(m_strTaskFile);
-            Autostart.removeAutoStart();
-            Assert.Equal(Environment.UserDomainName + "\\" + Environment.UserName, (string)task.Element("Triggers").Element("LogonTrigger").Element("UserId"));
-            XElement settings = task.Element("Settings");
-            Assert.Equal("PT0S", (string)settings.Element("ExecutionTimeLimit"));
-            Assert.False((bool)settings.Element("DisallowStartIfOnBatteries"));
-            Assert.False((bool)settings.Element("StopIfGoingOnBatteries"));
-            Assert.Equal("TASK_LOGON_INTERACTIVE_TOKEN", (string)task.Element("Principals").Element("Principal").Element("LogonType"));
         }
     }
 }

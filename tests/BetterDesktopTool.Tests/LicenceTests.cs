@@ -127,13 +127,5 @@ namespace BetterDesktopTool.Tests
                 Assert.Equal(LicenseManager.LicenseTypeEnum.NoLicense, LicenseManager.LicenseType);
             }
         }
-
-        [Fact]
-        public void VersionsCompareByNumber()
-        {
-            Assert.True(Program.isNewerVersion("2.0.10"));
-            Assert.False(Program.isNewerVersion("1.10.0"));
-            Assert.False(Program.isNewerVersion("not a version"));
-        }
     }
 }

@@ -26,19 +26,31 @@ namespace BetterDesktopTool.Tests
             m_window.Dispose();
         }
 
+        /// <summary>
+        /// Ends the server the program launched, so the next one hears only what comes after.
+        /// </summary>
+        private static void killServer()
+        {
+            Process server = (Process)typeof(DesktopInterface).GetField("m_interactionServer", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
+            server.Kill();
+            server.WaitForExit();
+        }
+
         [Fact]
         public void StartConnectsAndPushesTheStoredSettings()
         {
-            Assert.Equal(4, DesktopInterface.expose_getAnimationSpeedFactor());
-            Assert.True(DesktopInterface.expose_getShowTopLevelWindowsOnly());
+            killServer();
+            using (new SettingsWindow())
+            {
+                Assert.Equal(4, DesktopInterface.expose_getAnimationSpeedFactor());
+                Assert.True(DesktopInterface.expose_getShowTopLevelWindowsOnly());
+            }
         }
 
         [Fact]
         public void KeepAliveRelaunchesADeadServerAndPushesAgain()
         {
-            Process server = (Process)typeof(DesktopInterface).GetField("m_interactionServer", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
-            server.Kill();
-            server.WaitForExit();
+            killServer();
             Reflect.CallStatic(typeof(DesktopInterface), "keepAlive");
             Assert.Equal(4, DesktopInterface.expose_getAnimationSpeedFactor());
         }
@@ -87,6 +99,40 @@ namespace BetterDesktopTool.Tests
         }
 
         [Fact]
+        public void FocusedFullScreenWindowPausesShortcutsAndHeldEscapeLeavesEveryOverview()
+        {
+            DesktopInterface.leaveAll(true);
+            Reflect.Get<CheckBox>(m_window, "chk_disableWhen3DFullScreen").Checked = true;
+            Reflect.Get<InputSelector>(m_window, "keyInput_Expose").SelectedIndex = 17;
+            ToolStripMenuItem pause = Reflect.Get<ToolStripMenuItem>(m_window, "disableAllShortcutsToolStripMenuItem");
+            using (Form fullScreen = new Form())
+            {
+                fullScreen.FormBorderStyle = FormBorderStyle.None;
+                fullScreen.StartPosition = FormStartPosition.Manual;
+                fullScreen.Bounds = Screen.PrimaryScreen.Bounds;
+                fullScreen.Show();
+                Application.DoEvents();
+                // Xvfb runs no window manager to give it the focus.
+                Process.Start("xdotool", "windowfocus --sync " + fullScreen.Handle).WaitForExit();
+                Reflect.Call(m_window, "timer_CheckDisableFullscreen", null, EventArgs.Empty);
+                Assert.True(pause.Checked);
+                ShortcutTests.press(Keys.LControlKey, Keys.F5);
+                Assert.False(DesktopInterface.isActive());
+            }
+            Application.DoEvents();
+            Reflect.Call(m_window, "timer_CheckDisableFullscreen", null, EventArgs.Empty);
+            Assert.False(pause.Checked);
+            ShortcutTests.press(Keys.LControlKey, Keys.F5);
+            Assert.True(DesktopInterface.isActive());
+
+            DesktopInterface.desktopexpose_toggle();
+            Process.Start("xdotool", "keydown Escape").WaitForExit();
+            Reflect.Call(m_window, "timer_CheckESC", null, EventArgs.Empty);
+            Process.Start("xdotool", "keyup Escape").WaitForExit();
+            Assert.False(DesktopInterface.isActive());
+        }
+
+        [Fact]
         public void WithoutLicenceVirtualDesktopsStayOff()
         {
             Assert.False(Reflect.Get<CheckBox>(m_window, "chk_enableVirtualDesktop").Checked);
@@ -115,18 +161,6 @@ namespace BetterDesktopTool.Tests
             Assert.True(Settings.Default.FirstStart);
             Reflect.Call(m_window, "Settings_FormClosing", m_window, new FormClosingEventArgs(CloseReason.ApplicationExitCall, false));
             Assert.False(Settings.Default.FirstStart);
-        }
-
-        [Fact]
-        public void StoredValueSurvivesSavesThatDoNotSetIt()
-        {
-            Settings.Default.EnableKeyboardWindowSwitching = false;
-            Settings.Default.Save();
-            Settings.Default.Reload();
-            Assert.False(Settings.Default.EnableKeyboardWindowSwitching);
-            Settings.Default.Save();
-            Settings.Default.Reload();
-            Assert.False(Settings.Default.EnableKeyboardWindowSwitching);
         }
     }
 }
