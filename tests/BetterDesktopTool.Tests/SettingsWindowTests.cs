@@ -90,6 +90,7 @@ namespace BetterDesktopTool.Tests
             pause.PerformClick();
             ShortcutTests.press(Keys.LControlKey, Keys.F5);
             Assert.False(DesktopInterface.isActive());
+            Assert.False(VirtualKeys.Instance.Enabled);
             ShortcutTests.press(Keys.LControlKey, Keys.F5);
             Assert.False(DesktopInterface.isActive());
             pause.PerformClick();

@@ -281,15 +281,22 @@ namespace BetterDesktopTool.Shortcuts
             {
                 listener.onVirtualKeyCombinationRaised(bAlt, bCtrl, bShift, bWindows, iKey);
             }
+            // A paused shortcut that left the last overview takes the hooks with it.
+            mayRaise();
         }
 
         /// <summary>
         /// While shortcuts are paused, they act only while an overview is shown, so it can still
-        /// be left.
+        /// be left; once none is, the hooks go until the pause ends.
         /// </summary>
         private bool mayRaise()
         {
-            return SupressKeyAndMouse || DesktopInterface.isActive();
+            if (SupressKeyAndMouse || DesktopInterface.isActive())
+            {
+                return true;
+            }
+            Enabled = false;
+            return false;
         }
 
         /// <summary>
@@ -446,6 +453,9 @@ namespace BetterDesktopTool.Shortcuts
                 }
                 if (value && !m_bEnabled)
                 {
+                    // Keys released while unhooked were not seen: none counts as held.
+                    m_bAlt = m_bCtrl = m_bShift = m_bWindows = false;
+                    m_iLastKey = 0;
                     m_hKeyboardHook = Win32.SetWindowsHookEx(Win32.WH_KEYBOARD_LL, m_keyboardProc, IntPtr.Zero, 0);
                     m_hMouseHook = Win32.SetWindowsHookEx(Win32.WH_MOUSE_LL, m_mouseProc, IntPtr.Zero, 0);
                 }
