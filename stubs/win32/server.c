@@ -86,7 +86,7 @@ static long handle(long msg, long w, long l)
     case WM_EXPOSE_TOGGLEALLWINDOW:
     case WM_EXPOSE_TOGGLEAPPWINDOWS:
     case WM_EXPOSE_TOGGLENONMINIMIZEDWINDOW:
-    case WM_EXPOSE_TOGGLEMINIMIZEDWINDOW: /* any of the four leaves a window overview that is shown, whichever kind */
+    case WM_EXPOSE_TOGGLEMINIMIZEDWINDOW: /* any of them leaves a window overview shown, whichever kind */
         g_windows = g_windows == WINDOWS_OVERVIEW ? WINDOWS_NONE : WINDOWS_OVERVIEW;
         return g_windows | g_spaces;
     case WM_EXPOSE_TOGGLESPACES:

@@ -23,7 +23,8 @@ namespace BetterDesktopTool.Tests
         }
 
         /// <summary>
-        /// Performs the gestures on a test double and lets VirtualKeys, with shortcuts on as at start, read them as its timer does.
+        /// Performs the gestures on a test double and lets VirtualKeys, with shortcuts on as at
+        /// start, read them as its timer does.
         /// </summary>
         private static void perform(params string[] gestures)
         {

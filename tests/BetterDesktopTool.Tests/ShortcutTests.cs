@@ -246,7 +246,8 @@ namespace BetterDesktopTool.Tests
             mouse(Win32.WM_MOUSEMOVE, 0, 310);
             listener.m_action = VirtualKeys.EdgeAction.SwitchOnClick;
             mouse(Win32.WM_MOUSEMOVE, 300, Screen.PrimaryScreen.Bounds.Bottom - 1);
-            // After the click's switch no desktop lies beyond: the edge, asked again, takes no further click.
+            // No desktop lies beyond after the click's switch: the edge, asked again, takes no
+            // further click.
             listener.m_action = VirtualKeys.EdgeAction.None;
             Assert.True(mouse(Win32.WM_LBUTTONDOWN, 300, Screen.PrimaryScreen.Bounds.Bottom - 1));
             mouse(Win32.WM_LBUTTONUP, 300, Screen.PrimaryScreen.Bounds.Bottom - 1);

@@ -185,7 +185,8 @@ namespace BetterDesktopTool.Shortcuts
 
         /// <summary>
         /// Mouse hook: raises the button presses as their virtual-key codes, follows the pointer
-        /// into corners and onto edges and raises an edge prepared for a click, then prepares it anew.
+        /// into corners and onto edges and raises an edge prepared for a click, then prepares it
+        /// anew.
         /// </summary>
         internal IntPtr mouseHookProc(int nCode, IntPtr wParam, IntPtr lParam)
         {
