@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using BetterDesktopTool.Interface.DesktopInteraction;
 using BetterDesktopTool.Properties;
@@ -51,6 +52,13 @@ namespace BetterDesktopTool.Tests
         public void KeepAliveRelaunchesADeadServerAndPushesAgain()
         {
             killServer();
+            // A relaunched server that cannot open its display never shows its window: the wait ends.
+            string strDisplay = Environment.GetEnvironmentVariable("DISPLAY");
+            Environment.SetEnvironmentVariable("DISPLAY", ":999");
+            Task keepAlive = Task.Run(() => Reflect.CallStatic(typeof(DesktopInterface), "keepAlive"));
+            bool bReturned = keepAlive.Wait(30000);
+            Environment.SetEnvironmentVariable("DISPLAY", strDisplay);
+            Assert.True(bReturned);
             Reflect.CallStatic(typeof(DesktopInterface), "keepAlive");
             Assert.Equal(4, DesktopInterface.expose_getAnimationSpeedFactor());
         }

@@ -359,12 +359,14 @@ namespace BetterDesktopTool.Interface.DesktopInteraction
                     if (m_interactionServer.Start())
                     {
                         // server running, wait to get it's message window
+                        int iTimeOut = 0;
                         Thread.Sleep(2000);
 
                         while (m_hMesssageWindow == IntPtr.Zero)
                         {
                             Thread.Sleep(10);
                             m_hMesssageWindow = Win32.FindWindow(WINDOW_CLASS, WINDOW_TEXT);
+                            if (iTimeOut++ == 1000) break;
                         }
 
                     }
