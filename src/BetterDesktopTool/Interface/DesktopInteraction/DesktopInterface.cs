@@ -301,6 +301,8 @@ namespace BetterDesktopTool.Interface.DesktopInteraction
                 {
                     // start the interaction server
                     m_hMesssageWindow = IntPtr.Zero;
+                    if (m_interactionServer != null)
+                        m_interactionServer.Dispose();
                     m_interactionServer = new Process();
                     String strInstallPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
                     m_interactionServer.StartInfo.FileName = strInstallPath + "\\" + SERVER_EXEC;
@@ -353,6 +355,8 @@ namespace BetterDesktopTool.Interface.DesktopInteraction
                 {
                     // start the interaction server
                     m_hMesssageWindow = IntPtr.Zero;
+                    if (m_interactionServer != null)
+                        m_interactionServer.Dispose();
                     m_interactionServer = new Process();
                     String strInstallPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
                     m_interactionServer.StartInfo.FileName = strInstallPath + "\\" + SERVER_EXEC;
