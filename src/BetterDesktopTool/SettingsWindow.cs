@@ -429,11 +429,13 @@ namespace BetterDesktopTool
         {            
             try
             {                
-                Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(WindowClassifierList.WindowIgnoreClassifierPath);
-                String[] vSubStructures = key.GetSubKeyNames();                
-                foreach (String sKey in vSubStructures)
+                using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(WindowClassifierList.WindowIgnoreClassifierPath))
                 {
-                    key.DeleteSubKeyTree(sKey);
+                    String[] vSubStructures = key.GetSubKeyNames();                
+                    foreach (String sKey in vSubStructures)
+                    {
+                        key.DeleteSubKeyTree(sKey);
+                    }
                 }
                 DesktopInterface.virtualdesktop_updateIgnoredWindows();
             }
