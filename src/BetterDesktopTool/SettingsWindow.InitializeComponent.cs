@@ -651,7 +651,7 @@ namespace BetterDesktopTool
             resources.ApplyResources(this.chk_arrangeRegular, "chk_arrangeRegular");
             this.chk_arrangeRegular.Name = "chk_arrangeRegular";
             this.chk_arrangeRegular.UseVisualStyleBackColor = true;
-            this.chk_arrangeRegular.CheckedChanged += new System.EventHandler(this.chk_keepAspectRatio_CheckedChanged);
+            this.chk_arrangeRegular.CheckedChanged += new System.EventHandler(this.chk_arrangeRegular_CheckedChanged);
             // 
             // btn_resetIgnored
             // 
@@ -1150,7 +1150,7 @@ namespace BetterDesktopTool
             resources.ApplyResources(this.chk_spacesToPrimaryScreen, "chk_spacesToPrimaryScreen");
             this.chk_spacesToPrimaryScreen.Name = "chk_spacesToPrimaryScreen";
             this.chk_spacesToPrimaryScreen.UseVisualStyleBackColor = true;
-            this.chk_spacesToPrimaryScreen.CheckedChanged += new System.EventHandler(this.chk_spacesUseAllScreens_CheckedChanged);
+            this.chk_spacesToPrimaryScreen.CheckedChanged += new System.EventHandler(this.chk_spacesToPrimaryScreen_CheckedChanged);
             this.chk_spacesToPrimaryScreen.KeyDown += new System.Windows.Forms.KeyEventHandler(this.keyInput_KeyDownHandleModifier);
             // 
             // label6

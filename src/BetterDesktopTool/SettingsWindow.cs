@@ -251,10 +251,10 @@ namespace BetterDesktopTool
         }
 
         /// <summary>
-        /// Checks chk_spacesToPrimaryScreen, not the sender. Only the values 0 (primary) and 2 are
-        /// written; the setting and the interface always receive the same value.
+        /// Only the values 0 (primary) and 2 are written; the setting and the interface always
+        /// receive the same value.
         /// </summary>
-        private void chk_spacesUseAllScreens_CheckedChanged(object sender, EventArgs e)
+        private void chk_spacesToPrimaryScreen_CheckedChanged(object sender, EventArgs e)
         {
             if (chk_spacesToPrimaryScreen.Checked)
             {
@@ -726,10 +726,7 @@ namespace BetterDesktopTool
             }
         }
 
-        /// <summary>
-        /// Stores chk_arrangeRegular, whatever the handler's name suggests.
-        /// </summary>
-        private void chk_keepAspectRatio_CheckedChanged(object sender, EventArgs e)
+        private void chk_arrangeRegular_CheckedChanged(object sender, EventArgs e)
         {
             Properties.Settings.Default.ExposeArrangeRegular = chk_arrangeRegular.Checked;
             Properties.Settings.Default.Save();

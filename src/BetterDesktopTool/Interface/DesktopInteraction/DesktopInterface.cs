@@ -645,9 +645,9 @@ namespace BetterDesktopTool.Interface.DesktopInteraction
             return (int)(uint)sendMessage(WM_EXPOSE_GETANIMATIONSPEED, IntPtr.Zero, IntPtr.Zero);
         }
 
-        public static void expose_setShowTopLevelWindowsOnly(bool disabled)
+        public static void expose_setShowTopLevelWindowsOnly(bool enabled)
         {
-            if (disabled)
+            if (enabled)
                 postMessage(WM_EXPOSE_SETSHOWTOPLEVELONLY, new IntPtr(1), IntPtr.Zero);
             else
                 postMessage(WM_EXPOSE_SETSHOWTOPLEVELONLY, new IntPtr(0), IntPtr.Zero);
@@ -704,10 +704,7 @@ namespace BetterDesktopTool.Interface.DesktopInteraction
             postMessage(WM_DESKTOPEXPOSE_SETANIMATIONSPEED, new IntPtr(AnimationSpeedFactor), IntPtr.Zero);
         }
 
-        /// <summary>
-        /// Sends the desktop overview's animation-speed query and returns the reply unchanged.
-        /// </summary>
-        public static int desktopexpose_getDisabledAnimation()
+        public static int desktopexpose_getAnimationSpeedFactor()
         {
             return (int)(uint)sendMessage(WM_DESKTOPEXPOSE_GETANIMATIONSPEED, IntPtr.Zero, IntPtr.Zero);
         }
