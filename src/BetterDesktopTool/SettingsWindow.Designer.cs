@@ -19,22 +19,22 @@ namespace BetterDesktopTool
 
         private void gestureInput_SpacesSelect_DownGestureRaised(int iVirtualGestureCode)
         {
-            keyInput_SpacesSelect_SelectedKeyCombinationPressed(false, false, false, false, 40);
+            keyInput_SpacesSelect_SelectedKeyCombinationPressed(false, false, false, false, (int)Keys.Down);
         }
 
         private void gestureInput_SpacesSelect_LeftGestureRaised(int iVirtualGestureCode)
         {
-            keyInput_SpacesSelect_SelectedKeyCombinationPressed(false, false, false, false, 37);
+            keyInput_SpacesSelect_SelectedKeyCombinationPressed(false, false, false, false, (int)Keys.Left);
         }
 
         private void gestureInput_SpacesSelect_RightGestureRaised(int iVirtualGestureCode)
         {
-            keyInput_SpacesSelect_SelectedKeyCombinationPressed(false, false, false, false, 39);
+            keyInput_SpacesSelect_SelectedKeyCombinationPressed(false, false, false, false, (int)Keys.Right);
         }
 
         private void gestureInput_SpacesSelect_UpGestureRaised(int iVirtualGestureCode)
         {
-            keyInput_SpacesSelect_SelectedKeyCombinationPressed(false, false, false, false, 38);
+            keyInput_SpacesSelect_SelectedKeyCombinationPressed(false, false, false, false, (int)Keys.Up);
         }
 
         private bool gestureInput_SpacesSelect_CaptureGesture()
@@ -46,8 +46,8 @@ namespace BetterDesktopTool
         {
             int iState = DesktopInterface.expose_getState();
 
-            if (((iState & 4) != 0)
-            || ((iState & 2) != 0))
+            if (((iState & DesktopInterface.EXPOSE_STATE_WINDOWS_OVERVIEW) != 0)
+            || ((iState & DesktopInterface.EXPOSE_STATE_WINDOWS_FADE_IN) != 0))
             {
                 input_Expose(false, false, false, false, iVirtualGestureCode);
             }
@@ -57,8 +57,8 @@ namespace BetterDesktopTool
         {
             int iState = DesktopInterface.desktopexpose_getState();
 
-            if (((iState & 1024) != 0)
-            || ((iState & 512) != 0))
+            if (((iState & DesktopInterface.EXPOSE_STATE_DESKTOP_OVERVIEW) != 0)
+            || ((iState & DesktopInterface.EXPOSE_STATE_DESKTOP_FADE_IN) != 0))
             {
                 input_ExposeDesktop(false, false, false, false, iVirtualGestureCode);
             }
@@ -68,8 +68,8 @@ namespace BetterDesktopTool
         {
             int iState = DesktopInterface.expose_getState();
 
-            if (((iState & 64) != 0)
-            || ((iState & 32) != 0))
+            if (((iState & DesktopInterface.EXPOSE_STATE_SPACES_OVERVIEW) != 0)
+            || ((iState & DesktopInterface.EXPOSE_STATE_SPACES_FADE_IN) != 0))
             {
                 input_Spaces(false, false, false, false, iVirtualGestureCode);
             }
@@ -227,22 +227,22 @@ namespace BetterDesktopTool
 
         private void gestureInput_TransportWindow_DownGestureRaised(int iVirtualGestureCode)
         {
-            keyInput_TransportWindow_SelectedKeyCombinationPressed(false, false, false, false, 40); // Down
+            keyInput_TransportWindow_SelectedKeyCombinationPressed(false, false, false, false, (int)Keys.Down);
         }
 
         private void gestureInput_TransportWindow_LeftGestureRaised(int iVirtualGestureCode)
         {
-            keyInput_TransportWindow_SelectedKeyCombinationPressed(false, false, false, false, 37); // Left
+            keyInput_TransportWindow_SelectedKeyCombinationPressed(false, false, false, false, (int)Keys.Left);
         }
 
         private void gestureInput_TransportWindow_RightGestureRaised(int iVirtualGestureCode)
         {
-            keyInput_TransportWindow_SelectedKeyCombinationPressed(false, false, false, false, 39); // Right
+            keyInput_TransportWindow_SelectedKeyCombinationPressed(false, false, false, false, (int)Keys.Right);
         }
 
         private void gestureInput_TransportWindow_UpGestureRaised(int iVirtualGestureCode)
         {
-            keyInput_TransportWindow_SelectedKeyCombinationPressed(false, false, false, false, 38); // Up
+            keyInput_TransportWindow_SelectedKeyCombinationPressed(false, false, false, false, (int)Keys.Up);
         }
 
         private bool gestureInput_TransportWindow_CaptureGesture()

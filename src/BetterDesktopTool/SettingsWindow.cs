@@ -54,14 +54,13 @@ namespace BetterDesktopTool
         {
             Properties.Settings.Default.ExposeToPrimary = chk_ExposePrimaryScreen.Checked;
             Properties.Settings.Default.Save();
-            // 1 sends the overview to the primary screen only, 0 to each window's own screen.
             if (chk_ExposePrimaryScreen.Checked)
             {
-                DesktopInterface.expose_setWindowScreens(1);
+                DesktopInterface.expose_setWindowScreens(DesktopInterface.WINDOWS_EXPOSE_USE_PRIMARY_SCREEN);
             }
             else
             {
-                DesktopInterface.expose_setWindowScreens(0);
+                DesktopInterface.expose_setWindowScreens(DesktopInterface.WINDOWS_EXPOSE_USE_ALL_SCREENS);
             }
         }
 
@@ -251,20 +250,20 @@ namespace BetterDesktopTool
         }
 
         /// <summary>
-        /// Only the values 0 (primary) and 2 are written; the setting and the interface always
-        /// receive the same value.
+        /// Only SPACES_EXPOSE_USE_PRIMARY_SCREEN and SPACES_EXPOSE_USE_ENTIRE_SCREEN are written;
+        /// the setting and the interface always receive the same value.
         /// </summary>
         private void chk_spacesToPrimaryScreen_CheckedChanged(object sender, EventArgs e)
         {
             if (chk_spacesToPrimaryScreen.Checked)
             {
-                Properties.Settings.Default.SpacesToAllScreen = 0;
-                DesktopInterface.expose_setSpacesScreens(0);
+                Properties.Settings.Default.SpacesToAllScreen = DesktopInterface.SPACES_EXPOSE_USE_PRIMARY_SCREEN;
+                DesktopInterface.expose_setSpacesScreens(DesktopInterface.SPACES_EXPOSE_USE_PRIMARY_SCREEN);
             }
             else
             {
-                Properties.Settings.Default.SpacesToAllScreen = 2;
-                DesktopInterface.expose_setSpacesScreens(2);
+                Properties.Settings.Default.SpacesToAllScreen = DesktopInterface.SPACES_EXPOSE_USE_ENTIRE_SCREEN;
+                DesktopInterface.expose_setSpacesScreens(DesktopInterface.SPACES_EXPOSE_USE_ENTIRE_SCREEN);
             }
             Properties.Settings.Default.Save();
         }
@@ -954,7 +953,7 @@ namespace BetterDesktopTool
             // Each control is set from its setting, so its handler stores and pushes the value.
             Settings settings = Properties.Settings.Default;
             chk_ExposePrimaryScreen.Checked = settings.ExposeToPrimary;
-            chk_spacesToPrimaryScreen.Checked = settings.SpacesToAllScreen == 0;
+            chk_spacesToPrimaryScreen.Checked = settings.SpacesToAllScreen == DesktopInterface.SPACES_EXPOSE_USE_PRIMARY_SCREEN;
             chk_arrangeRegular.Checked = settings.ExposeArrangeRegular;
             chk_showTopLevelOnly.Checked = settings.ShowTopLevelWindowsOnly;
             chk_enableKeyWindowSelection.Checked = settings.EnableKeyboardWindowSwitching;
@@ -1044,7 +1043,7 @@ namespace BetterDesktopTool
         /// </summary>
         public void onServerLoaded()
         {
-            DesktopInterface.expose_setWindowScreens(chk_ExposePrimaryScreen.Checked ? 1 : 0);
+            DesktopInterface.expose_setWindowScreens(chk_ExposePrimaryScreen.Checked ? DesktopInterface.WINDOWS_EXPOSE_USE_PRIMARY_SCREEN : DesktopInterface.WINDOWS_EXPOSE_USE_ALL_SCREENS);
             DesktopInterface.expose_setSpacesScreens(Properties.Settings.Default.SpacesToAllScreen);
             DesktopInterface.expose_setArrangeRegular(chk_arrangeRegular.Checked);
             DesktopInterface.expose_setShowTopLevelWindowsOnly(chk_showTopLevelOnly.Checked);

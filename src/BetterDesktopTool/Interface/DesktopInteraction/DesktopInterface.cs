@@ -226,11 +226,9 @@ namespace BetterDesktopTool.Interface.DesktopInteraction
         /// <returns>a boolean that indicates if any expose view is currently visible</returns>
         public static bool isActive()
         { 
-            // 0x0111 is EXPOSE_STATE_WINDOWS_NONE | EXPOSE_STATE_SPACES_NONE |
-            // EXPOSE_STATE_DESKTOP_NONE (0x001 | 0x010 | 0x100); any other value, fading states
-            // included, counts as active. If both queries fail each yields 0, so this also returns
-            // true.
-            return (getState() != 0x0111);
+            // Any other value, fading states included, counts as active. If both queries fail each
+            // yields 0, so this also returns true.
+            return (getState() != (EXPOSE_STATE_WINDOWS_NONE | EXPOSE_STATE_SPACES_NONE | EXPOSE_STATE_DESKTOP_NONE));
         }
 
 
@@ -350,8 +348,8 @@ namespace BetterDesktopTool.Interface.DesktopInteraction
         {
             try
             { 
-                UIntPtr result = (System.UIntPtr)0;
-                if (Win32.SendMessageTimeout(m_hMesssageWindow, WM_ALIVE, IntPtr.Zero, IntPtr.Zero, Win32.SendMessageTimeoutFlags.SMTO_NORMAL, 5000, out result) == IntPtr.Zero || result == (UIntPtr)0)
+                UIntPtr result = UIntPtr.Zero;
+                if (Win32.SendMessageTimeout(m_hMesssageWindow, WM_ALIVE, IntPtr.Zero, IntPtr.Zero, Win32.SendMessageTimeoutFlags.SMTO_NORMAL, 5000, out result) == IntPtr.Zero || result == UIntPtr.Zero)
                 {
                     // start the interaction server
                     m_hMesssageWindow = IntPtr.Zero;
@@ -396,7 +394,7 @@ namespace BetterDesktopTool.Interface.DesktopInteraction
         {
             try
             {
-                UIntPtr result = (System.UIntPtr)0;
+                UIntPtr result = UIntPtr.Zero;
                 if (Win32.SendMessageTimeout(m_hMesssageWindow, Msg, wParam, lParam, Win32.SendMessageTimeoutFlags.SMTO_NORMAL, 2000, out result) == IntPtr.Zero)
                 {
                     // if no responce, the attempt to relaunch the process
@@ -412,7 +410,7 @@ namespace BetterDesktopTool.Interface.DesktopInteraction
             {
                 // A reply of 0 and a failure look the same to callers; the bool getters compare
                 // against 1 and so read a failure as false.
-                return (System.UIntPtr)0;
+                return UIntPtr.Zero;
             }
         }
 
