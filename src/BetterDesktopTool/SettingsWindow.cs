@@ -516,8 +516,8 @@ namespace BetterDesktopTool
             m_makeInvisibleTimer.Stop();
             m_makeInvisibleTimer.Enabled = false;
             m_makeInvisibleTimer = null;
-            base.WindowState = FormWindowState.Normal;
-            base.Visible = false;
+            WindowState = FormWindowState.Normal;
+            Visible = false;
         }
 
         /// <summary>
@@ -560,7 +560,7 @@ namespace BetterDesktopTool
         {
             // High bit 0x8000 of GetAsyncKeyState means Escape is held right now, so holding it on
             // any tick leaves every overview and clears the pending counter gesture.
-            if (((long)(IntPtr)Win32.GetAsyncKeyState((IntPtr)(int)Keys.Escape) & 0x8000L) != 0L)
+            if ((Win32.GetAsyncKeyState((IntPtr)(int)Keys.Escape) & 0x8000) != 0)
             {
                 DesktopInterface.leaveAll(false);
                 VirtualKeys.Instance.AssignCounterGesture(null);

@@ -525,8 +525,8 @@ namespace BetterDesktopTool.Interface.DesktopInteraction
             long param = 0;
             if (bAltKeyPressed) param = (0x0F00 << 8);
             if (bStrgKeyPressed) param |= (0x0F00 << 12);
-            param |= (iHorizontalIndex << 8) * 1;
-            param |= (iVerticalIndex) * 1;
+            param |= iHorizontalIndex << 8;
+            param |= iVerticalIndex;
             
             // Sent, not posted, so this waits for the server, up to the send timeout, before
             // returning.
@@ -564,8 +564,8 @@ namespace BetterDesktopTool.Interface.DesktopInteraction
             long param = 0;
             if (bAltKeyPressed) param = (0x0F00 << 8);
             if (bStrgKeyPressed) param |= (0x0F00 << 12);
-            param |= (iHorizontalIndex << 8) * 1;
-            param |= (iVerticalIndex) * 1;
+            param |= iHorizontalIndex << 8;
+            param |= iVerticalIndex;
 
             sendMessage(WM_VIRTUALDESKTOP_SENDWINDOWTODESKTOP, hWnd, new IntPtr(param));
 
